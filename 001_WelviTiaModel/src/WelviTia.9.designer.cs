@@ -1,0 +1,1154 @@
+#pragma warning disable 1591
+
+namespace WelviTia.Model
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.H_Return")]
+	public class H_Return : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _id;
+		
+		private string _BarCode;
+		
+		private string _TicketMode;
+		
+		private string _Ticketname;
+		
+		private System.Nullable<int> _Status;
+		
+		private System.Nullable<int> _ValidDay;
+		
+		private string _ValidDayCent;
+		
+		private string _AreaCode;
+		
+		private string _StatCode;
+		
+		private string _ThCode;
+		
+		private System.Nullable<decimal> _Price;
+		
+		private System.Nullable<decimal> _ShowPrice;
+		
+		private System.Nullable<decimal> _SaleAmt;
+		
+		private System.Nullable<decimal> _Zhekou;
+		
+		private string _UnitCode;
+		
+		private string _OperCode;
+		
+		private string _SaleDate;
+		
+		private string _SaleTime;
+		
+		private System.Nullable<decimal> _RetuAmt;
+		
+		private string _RetuDate;
+		
+		private string _RetuOperCode;
+		
+		private string _RetuTime;
+		
+		private string _Msg;
+		
+		private string _Snote;
+		
+		private string _Cow;
+		
+		private string _Row;
+		
+		private string _sixcode;
+		
+		private string _Area;
+		
+		private string _stitlecode;
+		
+		private string _Stitle;
+		
+		private string _Titlesort;
+		
+		private string _TitleNum;
+		
+		private string _usertxt;
+		
+		private string _usertel;
+		
+		private string _useradress;
+		
+		private string _Note;
+		
+		private System.Nullable<int> _PersonCount;
+		
+		private System.Nullable<int> _CurCheckNum;
+		
+		private System.Nullable<int> _InNum;
+		
+		private string _ICCode;
+		
+		private System.Nullable<int> _PayType;
+		
+		private string _InvoiceCode;
+		
+		private string _flag;
+
+		private string _TaoCode;
+
+		private string _TaoName;
+		
+		public H_Return()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int id
+		{
+			get
+			{
+				return this._id;
+			}
+			set
+			{
+				if ((this._id != value))
+				{
+					this.SendPropertyChanging();
+					this._id = value;
+					this.SendPropertyChanged("id");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BarCode", DbType="VarChar(50)")]
+		public string BarCode
+		{
+			get
+			{
+				return this._BarCode;
+			}
+			set
+			{
+				if ((this._BarCode != value))
+				{
+					this.SendPropertyChanging();
+					this._BarCode = value;
+					this.SendPropertyChanged("BarCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TicketMode", DbType="VarChar(20)")]
+		public string TicketMode
+		{
+			get
+			{
+				return this._TicketMode;
+			}
+			set
+			{
+				if ((this._TicketMode != value))
+				{
+					this.SendPropertyChanging();
+					this._TicketMode = value;
+					this.SendPropertyChanged("TicketMode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Ticketname", DbType="VarChar(100)")]
+		public string Ticketname
+		{
+			get
+			{
+				return this._Ticketname;
+			}
+			set
+			{
+				if ((this._Ticketname != value))
+				{
+					this.SendPropertyChanging();
+					this._Ticketname = value;
+					this.SendPropertyChanged("Ticketname");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Status", DbType="Int")]
+		public System.Nullable<int> Status
+		{
+			get
+			{
+				return this._Status;
+			}
+			set
+			{
+				if ((this._Status != value))
+				{
+					this.SendPropertyChanging();
+					this._Status = value;
+					this.SendPropertyChanged("Status");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ValidDay", DbType="Int")]
+		public System.Nullable<int> ValidDay
+		{
+			get
+			{
+				return this._ValidDay;
+			}
+			set
+			{
+				if ((this._ValidDay != value))
+				{
+					this.SendPropertyChanging();
+					this._ValidDay = value;
+					this.SendPropertyChanged("ValidDay");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ValidDayCent", DbType="VarChar(10)")]
+		public string ValidDayCent
+		{
+			get
+			{
+				return this._ValidDayCent;
+			}
+			set
+			{
+				if ((this._ValidDayCent != value))
+				{
+					this.SendPropertyChanging();
+					this._ValidDayCent = value;
+					this.SendPropertyChanged("ValidDayCent");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AreaCode", DbType="VarChar(50)")]
+		public string AreaCode
+		{
+			get
+			{
+				return this._AreaCode;
+			}
+			set
+			{
+				if ((this._AreaCode != value))
+				{
+					this.SendPropertyChanging();
+					this._AreaCode = value;
+					this.SendPropertyChanged("AreaCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StatCode", DbType="VarChar(50)")]
+		public string StatCode
+		{
+			get
+			{
+				return this._StatCode;
+			}
+			set
+			{
+				if ((this._StatCode != value))
+				{
+					this.SendPropertyChanging();
+					this._StatCode = value;
+					this.SendPropertyChanged("StatCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ThCode", DbType="VarChar(10)")]
+		public string ThCode
+		{
+			get
+			{
+				return this._ThCode;
+			}
+			set
+			{
+				if ((this._ThCode != value))
+				{
+					this.SendPropertyChanging();
+					this._ThCode = value;
+					this.SendPropertyChanged("ThCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Price", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> Price
+		{
+			get
+			{
+				return this._Price;
+			}
+			set
+			{
+				if ((this._Price != value))
+				{
+					this.SendPropertyChanging();
+					this._Price = value;
+					this.SendPropertyChanged("Price");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ShowPrice", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> ShowPrice
+		{
+			get
+			{
+				return this._ShowPrice;
+			}
+			set
+			{
+				if ((this._ShowPrice != value))
+				{
+					this.SendPropertyChanging();
+					this._ShowPrice = value;
+					this.SendPropertyChanged("ShowPrice");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SaleAmt", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> SaleAmt
+		{
+			get
+			{
+				return this._SaleAmt;
+			}
+			set
+			{
+				if ((this._SaleAmt != value))
+				{
+					this.SendPropertyChanging();
+					this._SaleAmt = value;
+					this.SendPropertyChanged("SaleAmt");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Zhekou", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> Zhekou
+		{
+			get
+			{
+				return this._Zhekou;
+			}
+			set
+			{
+				if ((this._Zhekou != value))
+				{
+					this.SendPropertyChanging();
+					this._Zhekou = value;
+					this.SendPropertyChanged("Zhekou");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UnitCode", DbType="VarChar(50)")]
+		public string UnitCode
+		{
+			get
+			{
+				return this._UnitCode;
+			}
+			set
+			{
+				if ((this._UnitCode != value))
+				{
+					this.SendPropertyChanging();
+					this._UnitCode = value;
+					this.SendPropertyChanged("UnitCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OperCode", DbType="VarChar(10)")]
+		public string OperCode
+		{
+			get
+			{
+				return this._OperCode;
+			}
+			set
+			{
+				if ((this._OperCode != value))
+				{
+					this.SendPropertyChanging();
+					this._OperCode = value;
+					this.SendPropertyChanged("OperCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SaleDate", DbType="Char(8)")]
+		public string SaleDate
+		{
+			get
+			{
+				return this._SaleDate;
+			}
+			set
+			{
+				if ((this._SaleDate != value))
+				{
+					this.SendPropertyChanging();
+					this._SaleDate = value;
+					this.SendPropertyChanged("SaleDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SaleTime", DbType="Char(8)")]
+		public string SaleTime
+		{
+			get
+			{
+				return this._SaleTime;
+			}
+			set
+			{
+				if ((this._SaleTime != value))
+				{
+					this.SendPropertyChanging();
+					this._SaleTime = value;
+					this.SendPropertyChanged("SaleTime");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RetuAmt", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> RetuAmt
+		{
+			get
+			{
+				return this._RetuAmt;
+			}
+			set
+			{
+				if ((this._RetuAmt != value))
+				{
+					this.SendPropertyChanging();
+					this._RetuAmt = value;
+					this.SendPropertyChanged("RetuAmt");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RetuDate", DbType="Char(8)")]
+		public string RetuDate
+		{
+			get
+			{
+				return this._RetuDate;
+			}
+			set
+			{
+				if ((this._RetuDate != value))
+				{
+					this.SendPropertyChanging();
+					this._RetuDate = value;
+					this.SendPropertyChanged("RetuDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RetuOperCode", DbType="VarChar(10)")]
+		public string RetuOperCode
+		{
+			get
+			{
+				return this._RetuOperCode;
+			}
+			set
+			{
+				if ((this._RetuOperCode != value))
+				{
+					this.SendPropertyChanging();
+					this._RetuOperCode = value;
+					this.SendPropertyChanged("RetuOperCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RetuTime", DbType="Char(8)")]
+		public string RetuTime
+		{
+			get
+			{
+				return this._RetuTime;
+			}
+			set
+			{
+				if ((this._RetuTime != value))
+				{
+					this.SendPropertyChanging();
+					this._RetuTime = value;
+					this.SendPropertyChanged("RetuTime");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Msg", DbType="VarChar(50)")]
+		public string Msg
+		{
+			get
+			{
+				return this._Msg;
+			}
+			set
+			{
+				if ((this._Msg != value))
+				{
+					this.SendPropertyChanging();
+					this._Msg = value;
+					this.SendPropertyChanged("Msg");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Snote", DbType="VarChar(50)")]
+		public string Snote
+		{
+			get
+			{
+				return this._Snote;
+			}
+			set
+			{
+				if ((this._Snote != value))
+				{
+					this.SendPropertyChanging();
+					this._Snote = value;
+					this.SendPropertyChanged("Snote");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cow", DbType="VarChar(50)")]
+		public string Cow
+		{
+			get
+			{
+				return this._Cow;
+			}
+			set
+			{
+				if ((this._Cow != value))
+				{
+					this.SendPropertyChanging();
+					this._Cow = value;
+					this.SendPropertyChanged("Cow");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Row", DbType="VarChar(50)")]
+		public string Row
+		{
+			get
+			{
+				return this._Row;
+			}
+			set
+			{
+				if ((this._Row != value))
+				{
+					this.SendPropertyChanging();
+					this._Row = value;
+					this.SendPropertyChanged("Row");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_sixcode", DbType="VarChar(50) NOT NULL", CanBeNull=false)]
+		public string sixcode
+		{
+			get
+			{
+				return this._sixcode;
+			}
+			set
+			{
+				if ((this._sixcode != value))
+				{
+					this.SendPropertyChanging();
+					this._sixcode = value;
+					this.SendPropertyChanged("sixcode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Area", DbType="VarChar(50) NOT NULL", CanBeNull=false)]
+		public string Area
+		{
+			get
+			{
+				return this._Area;
+			}
+			set
+			{
+				if ((this._Area != value))
+				{
+					this.SendPropertyChanging();
+					this._Area = value;
+					this.SendPropertyChanged("Area");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_stitlecode", DbType="VarChar(50) NOT NULL", CanBeNull=false)]
+		public string stitlecode
+		{
+			get
+			{
+				return this._stitlecode;
+			}
+			set
+			{
+				if ((this._stitlecode != value))
+				{
+					this.SendPropertyChanging();
+					this._stitlecode = value;
+					this.SendPropertyChanged("stitlecode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Stitle", DbType="VarChar(100) NOT NULL", CanBeNull=false)]
+		public string Stitle
+		{
+			get
+			{
+				return this._Stitle;
+			}
+			set
+			{
+				if ((this._Stitle != value))
+				{
+					this.SendPropertyChanging();
+					this._Stitle = value;
+					this.SendPropertyChanged("Stitle");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Titlesort", DbType="VarChar(50)")]
+		public string Titlesort
+		{
+			get
+			{
+				return this._Titlesort;
+			}
+			set
+			{
+				if ((this._Titlesort != value))
+				{
+					this.SendPropertyChanging();
+					this._Titlesort = value;
+					this.SendPropertyChanged("Titlesort");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TitleNum", DbType="VarChar(50)")]
+		public string TitleNum
+		{
+			get
+			{
+				return this._TitleNum;
+			}
+			set
+			{
+				if ((this._TitleNum != value))
+				{
+					this.SendPropertyChanging();
+					this._TitleNum = value;
+					this.SendPropertyChanged("TitleNum");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_usertxt", DbType="VarChar(50)")]
+		public string usertxt
+		{
+			get
+			{
+				return this._usertxt;
+			}
+			set
+			{
+				if ((this._usertxt != value))
+				{
+					this.SendPropertyChanging();
+					this._usertxt = value;
+					this.SendPropertyChanged("usertxt");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_usertel", DbType="VarChar(50)")]
+		public string usertel
+		{
+			get
+			{
+				return this._usertel;
+			}
+			set
+			{
+				if ((this._usertel != value))
+				{
+					this.SendPropertyChanging();
+					this._usertel = value;
+					this.SendPropertyChanged("usertel");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_useradress", DbType="VarChar(50)")]
+		public string useradress
+		{
+			get
+			{
+				return this._useradress;
+			}
+			set
+			{
+				if ((this._useradress != value))
+				{
+					this.SendPropertyChanging();
+					this._useradress = value;
+					this.SendPropertyChanged("useradress");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Note", DbType="VarChar(255)")]
+		public string Note
+		{
+			get
+			{
+				return this._Note;
+			}
+			set
+			{
+				if ((this._Note != value))
+				{
+					this.SendPropertyChanging();
+					this._Note = value;
+					this.SendPropertyChanged("Note");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PersonCount", DbType="Int")]
+		public System.Nullable<int> PersonCount
+		{
+			get
+			{
+				return this._PersonCount;
+			}
+			set
+			{
+				if ((this._PersonCount != value))
+				{
+					this.SendPropertyChanging();
+					this._PersonCount = value;
+					this.SendPropertyChanged("PersonCount");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CurCheckNum", DbType="Int")]
+		public System.Nullable<int> CurCheckNum
+		{
+			get
+			{
+				return this._CurCheckNum;
+			}
+			set
+			{
+				if ((this._CurCheckNum != value))
+				{
+					this.SendPropertyChanging();
+					this._CurCheckNum = value;
+					this.SendPropertyChanged("CurCheckNum");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InNum", DbType="Int")]
+		public System.Nullable<int> InNum
+		{
+			get
+			{
+				return this._InNum;
+			}
+			set
+			{
+				if ((this._InNum != value))
+				{
+					this.SendPropertyChanging();
+					this._InNum = value;
+					this.SendPropertyChanged("InNum");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ICCode", DbType="VarChar(50)")]
+		public string ICCode
+		{
+			get
+			{
+				return this._ICCode;
+			}
+			set
+			{
+				if ((this._ICCode != value))
+				{
+					this.SendPropertyChanging();
+					this._ICCode = value;
+					this.SendPropertyChanged("ICCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PayType", DbType="Int")]
+		public System.Nullable<int> PayType
+		{
+			get
+			{
+				return this._PayType;
+			}
+			set
+			{
+				if ((this._PayType != value))
+				{
+					this.SendPropertyChanging();
+					this._PayType = value;
+					this.SendPropertyChanged("PayType");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoiceCode", DbType="VarChar(50)")]
+		public string InvoiceCode
+		{
+			get
+			{
+				return this._InvoiceCode;
+			}
+			set
+			{
+				if ((this._InvoiceCode != value))
+				{
+					this.SendPropertyChanging();
+					this._InvoiceCode = value;
+					this.SendPropertyChanged("InvoiceCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_flag", DbType="VarChar(50)")]
+		public string flag
+		{
+			get
+			{
+				return this._flag;
+			}
+			set
+			{
+				if ((this._flag != value))
+				{
+					this.SendPropertyChanging();
+					this._flag = value;
+					this.SendPropertyChanged("flag");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TaoCode", DbType="VarChar(20)")]
+		public string TaoCode
+		{
+			get
+			{
+				return this._TaoCode;
+			}
+			set
+			{
+				if ((this._TaoCode != value))
+				{
+					this.SendPropertyChanging();
+					this._TaoCode = value;
+					this.SendPropertyChanged("TaoCode");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TaoName", DbType="VarChar(50)")]
+		public string TaoName
+		{
+			get
+			{
+				return this._TaoName;
+			}
+			set
+			{
+				if ((this._TaoName != value))
+				{
+					this.SendPropertyChanging();
+					this._TaoName = value;
+					this.SendPropertyChanged("TaoName");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.L_Log")]
+	public class L_Log : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		private string _LogIP;
+		
+		private string _LogDate;
+		
+		private string _LogTime;
+		
+		private string _LogTxt;
+		
+		private string _OperCode;
+		
+		private string _OperName;
+		
+		private string _Flag;
+		
+		private string _ThCode;
+		
+		public L_Log()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LogIP", DbType="VarChar(50)")]
+		public string LogIP
+		{
+			get
+			{
+				return this._LogIP;
+			}
+			set
+			{
+				if ((this._LogIP != value))
+				{
+					this.SendPropertyChanging();
+					this._LogIP = value;
+					this.SendPropertyChanged("LogIP");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LogDate", DbType="VarChar(10)")]
+		public string LogDate
+		{
+			get
+			{
+				return this._LogDate;
+			}
+			set
+			{
+				if ((this._LogDate != value))
+				{
+					this.SendPropertyChanging();
+					this._LogDate = value;
+					this.SendPropertyChanged("LogDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LogTime", DbType="VarChar(10)")]
+		public string LogTime
+		{
+			get
+			{
+				return this._LogTime;
+			}
+			set
+			{
+				if ((this._LogTime != value))
+				{
+					this.SendPropertyChanging();
+					this._LogTime = value;
+					this.SendPropertyChanged("LogTime");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LogTxt", DbType="VarChar(50)")]
+		public string LogTxt
+		{
+			get
+			{
+				return this._LogTxt;
+			}
+			set
+			{
+				if ((this._LogTxt != value))
+				{
+					this.SendPropertyChanging();
+					this._LogTxt = value;
+					this.SendPropertyChanged("LogTxt");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OperCode", DbType="VarChar(20)")]
+		public string OperCode
+		{
+			get
+			{
+				return this._OperCode;
+			}
+			set
+			{
+				if ((this._OperCode != value))
+				{
+					this.SendPropertyChanging();
+					this._OperCode = value;
+					this.SendPropertyChanged("OperCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OperName", DbType="VarChar(50)")]
+		public string OperName
+		{
+			get
+			{
+				return this._OperName;
+			}
+			set
+			{
+				if ((this._OperName != value))
+				{
+					this.SendPropertyChanging();
+					this._OperName = value;
+					this.SendPropertyChanged("OperName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Flag", DbType="VarChar(20)")]
+		public string Flag
+		{
+			get
+			{
+				return this._Flag;
+			}
+			set
+			{
+				if ((this._Flag != value))
+				{
+					this.SendPropertyChanging();
+					this._Flag = value;
+					this.SendPropertyChanged("Flag");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ThCode", DbType="VarChar(100)")]
+		public string ThCode
+		{
+			get
+			{
+				return this._ThCode;
+			}
+			set
+			{
+				if ((this._ThCode != value))
+				{
+					this.SendPropertyChanging();
+					this._ThCode = value;
+					this.SendPropertyChanged("ThCode");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,16 @@
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+
+namespace Theatre.UI
+{
+    public partial class MvcApplication : System.Web.HttpApplication
+    {
+        protected void Application_Start()
+        {
+            // Area routes must be added first so they match before general routes.
+            AreaRegistration.RegisterAllAreas();
+            RegisterRoutes(RouteTable.Routes);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WelviTia.UI
+{
+    public partial class JT_MainLeft
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,7 @@
+namespace WelviTia.UI
+{
+    public partial class JT_OperAdd
+    {
+        protected global::System.Web.UI.ScriptManager sm;
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+namespace WelviTia.UI
+{
+    public partial class JT_TicketDesinge : WelviTia.BLL.RoleBase
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+
+        protected void btup_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                FileUpload1.SaveAs(Server.MapPath("BarCode"));
+                Common.JsMsg.Alert("上传成功！");
+            }
+            catch
+            {
+                Common.JsMsg.Alert("你无权访问服务器！");
+            }
+
+        }
+
+        protected void xz_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Common.FileHelp.DownLoadFiletoServer(Server.MapPath("BarCode/Barcode.fr3"));
+            }
+            catch
+            {
+                Common.JsMsg.Alert("你无权访问服务器！");
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WelviTia.UI
+{
+    public partial class S_Print
+    {
+        protected global::System.Web.UI.ScriptManager sm;
+    }
+}

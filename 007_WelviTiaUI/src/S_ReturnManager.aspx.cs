@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using WelviTia.Common;
+using WelviTia.BLL;
+using WelviTia.DAL;
+using WelviTia.Model;
+using WelviTia.Config;
+
+namespace WelviTia.UI
+{
+    public partial class JT_ReturnManager : WelviTia.BLL.RoleBase
+    {
+        private readonly WelviTia.BLL.D_OperInfo bllOper = new WelviTia.BLL.D_OperInfo();
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+                Bind();
+            
+        }
+        /// <summary>
+        /// 设置行交替颜色
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        protected void dg1_ItemDataBound(object sender, System.Web.UI.WebControls.DataGridItemEventArgs e)
+        {
+            if (e.Item.ItemIndex == -1)
+                return;
+
+            e.Item.Attributes.Add("bgcolor", "#EFFFDA");
+            e.Item.Attributes.Add("style", "cursor:hand");
+            e.Item.Attributes.Add("onMouseOver=this.style.backgroundColor", "#DBE3FA");//当鼠标放上去的颜色
+            e.Item.Attributes.Add("onMouseOut=this.style.backgroundColor", "#F6F6F6");//当鼠标离开时的颜色
+        }
+
+
+        private void Bind()
+        {
+            int pageindex = 1;
+            if (!string.IsNullOrEmpty(Request.QueryString["S"]))
+            {
+                pageindex = Convert.ToInt32(Request.QueryString["S"].ToString());
+            }
+            WelviTia.BLL.D_OperInfo bll = bllOper;
+            WelviTia.Model.D_OperInfo model = bll.Oper();
+            List<WelviTia.Model.H_Return> _List = new List<WelviTia.Model.H_Return>();
+            string level = model.CurLevel.ToString();
+            string th = model.ThCode;
+            switch (level)
+            {
+                case "0":
+                    _List = WelviTia.DAL.H_Return.GetLists(pageindex);
+                    dg1.DataSource = _List;
+                    dg1.DataBind();
+                    break;
+                case "3":
+                    _List = WelviTia.DAL.H_Return.GetListT(th, pageindex);
+                    dg1.DataSource = _List;
+                    dg1.DataBind();
+                    break;
+                default:
+                    break;
+            }
+        }
+
+
+        public string state(string st)
+        {
+            switch (st)
+            {
+                case "1":
+                    return "审核中";
+                case "2":
+                    return "已审核通过";
+
+                default:
+                    return "未审核中";
+            }
+        }
+
+        protected void ImageButton1_Command(object sender, EventArgs e)
+        {
+            string orderCode = dg1.Items[0].Cells[0].Text;
+            string userCode = dg1.Items[0].Cells[1].Text;
+            if (!WelviTia.DAL.H_Return.GetStatus(orderCode, userCode))
+            {
+                string _session_id = dg1.Items[0].Cells[4].Text;
+                string _userCode = dg1.Items[0].Cells[6].Text;
+                string _userName = dg1.Items[0].Cells[7].Text;
+                string _fee = dg1.Items[0].Cells[5].Text;
+                string _seatCode = dg1.Items[0].Cells[8].Text;
+                string _remark = dg1.Items[0].Cells[9].Text;
+
+
+                string _opercode = bllOper.Oper().OperCode;
+                string note = "退票审核";
+                bool i = false;
+                i = WelviTia.DAL.H_TicketBal.ReturnTicket(orderCode, userCode, _session_id, _userCode, _userName, _fee, _remark, _opercode, note);
+                if (i)
+                {
+                    JsMsg.MsgBoxRedrect("退票审核通过操作成功!", "JT_ReturnManager.aspx", this.Page);
+                    Bind();
+                }
+                else
+                    JsMsg.Alert("退票审核失败，请重新操作！");
+
+            }
+            else
+                JsMsg.Alert("此票已审核通过。。。！");
+        }
+    }
+}

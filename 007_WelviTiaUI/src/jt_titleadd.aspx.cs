@@ -1,0 +1,26 @@
+using System;
+
+namespace WelviTia.UI
+{
+    public partial class JT_TitleAdd : System.Web.UI.Page
+    {
+        protected System.Web.UI.HtmlControls.HtmlInputHidden titlecode;
+        protected System.Web.UI.ScriptManager sm;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+                Bind();
+        }
+
+        private void Bind()
+        {
+            string _titileCode = string.Empty;
+            if (!string.IsNullOrEmpty(Request.QueryString["TitleCode"]))
+                _titileCode = Request.QueryString["TitleCode"].ToString();
+            System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "TitleCode", string.Format("var TitleCode='{0}';", System.Web.HttpUtility.JavaScriptStringEncode(_titileCode)), true);
+
+            titlecode.Value = _titileCode;
+        }
+    }
+}

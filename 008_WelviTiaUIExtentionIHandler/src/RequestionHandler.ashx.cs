@@ -1,0 +1,32 @@
+using WelviTia.BLL; using WelviTia.DAL; using System;
+using System.Data.SqlClient;
+using System.Web;
+using WelviTia.Model;
+using WelviTia.DAL.Extention;
+
+namespace WelviTia.UI.Extention.IHandler
+{
+    public class RequestionHandler : IHttpHandler
+    {
+
+        public bool IsReusable
+        {
+            get
+            {
+                return false;
+            }
+        }
+        public void ProcessRequest(HttpContext context)
+        {
+            HttpRequest request = context.Request;
+            HttpResponse response = context.Response;
+            D_OperInfo op = new D_OperInfo();
+            // A missing or non-numeric ID throws here, before anything is deleted or written.
+            int ID = int.Parse(request.QueryString["ID"].ToString());
+            string terminalid = op.Oper().ThCode;
+            I_Requirement.Delete(terminalid,ID);
+            // Written only if Delete returned without throwing.
+            response.Write("true");
+        }
+    }
+}
