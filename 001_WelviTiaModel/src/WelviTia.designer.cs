@@ -383,10 +383,11 @@ namespace WelviTia.Model
 		}
 		
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.P_SeatGet")]
-		public ISingleResult<P_SeatGetResult> P_SeatGet([global::System.Data.Linq.Mapping.ParameterAttribute(Name="SubCode", DbType="VarChar(10)")] string subCode, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ThCode", DbType="VarChar(10)")] string thCode)
+		[global::System.Data.Linq.Mapping.ResultTypeAttribute(typeof(SeatParm))]
+		public IMultipleResults P_SeatGet([global::System.Data.Linq.Mapping.ParameterAttribute(Name="SubCode", DbType="VarChar(10)")] string subCode, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ThCode", DbType="VarChar(10)")] string thCode)
 		{
 			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), subCode, thCode);
-			return ((ISingleResult<P_SeatGetResult>)(result.ReturnValue));
+			return ((IMultipleResults)(result.ReturnValue));
 		}
 		
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.P_TitleSeat")]

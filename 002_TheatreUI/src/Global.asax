@@ -1,0 +1,1 @@
+<%@ Application Inherits="Theatre.UI.MvcApplication" Language="C#" %>
