@@ -1,7 +1,7 @@
 #!/bin/bash
 # Installs the Debian packages that the build, the tests and the start need; does nothing where all is installed.
 set -e
-PKGS="mono-complete mariadb-server mono-fastcgi-server4 nginx-light libmono-system-web-mvc3.0-cil"
+PKGS="mono-complete gcc mariadb-server mono-fastcgi-server4 nginx-light libmono-system-web-mvc3.0-cil"
 missing=""
 for p in $PKGS; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
 if [ -n "$missing" ]; then

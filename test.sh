@@ -5,9 +5,10 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 ./install.sh
 dotnet build WelviTia.slnx -nologo -v q
-trap 'bash scripts/db.sh stop' EXIT
+trap 'bash scripts/site.sh stop; bash scripts/db.sh stop' EXIT
 bash scripts/db.sh start
 bash scripts/db.sh load
+bash scripts/site.sh start
 PKGS=$(dotnet nuget locals global-packages --list | sed 's/^[^:]*: *//')
 set +e
 mono "$PKGS/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/WelviTia.Tests.dll -noshadow -xml .test-results.xml

@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
 using System.Security.Principal;
+using System.Text.RegularExpressions;
 using System.Web;
 using Xunit;
 
@@ -34,5 +39,101 @@ namespace WelviTia.Tests
         }
 
         static long next = DateTime.Now.Ticks / 10000000 % 1000000 * 100;
+    }
+
+    /// <summary>A browser on the running site: keeps its cookies, signs in through Login.aspx, posts forms back.</summary>
+    public class SiteClient
+    {
+        public const string FormsCookieName = ".ASPXAUTH";
+
+        public readonly CookieContainer Cookies = new CookieContainer();
+        private readonly HttpClient client;
+
+        /// <summary>The last response (after redirects) and its address.</summary>
+        public HttpResponseMessage Response { get; private set; }
+        public Uri Url { get { return Response.RequestMessage.RequestUri; } }
+
+        public SiteClient()
+        {
+            client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies });
+        }
+
+        /// <summary>A client signed in as this operator (the Login.aspx form with the captcha the browser was given).</summary>
+        public static SiteClient LoginAs(string operCode, string password)
+        {
+            var site = new SiteClient();
+            string body = site.Login(operCode, password);
+            Assert.True(site.HasFormsCookie, "login as " + operCode + " failed: " + body);
+            return site;
+        }
+
+        /// <summary>Opens Login.aspx, fetches the captcha image and posts the form; returns the page it ends on.</summary>
+        public string Login(string operCode, string password)
+        {
+            string page = Get("Login.aspx");
+            Get("CheckCodeHandler.ashx");
+            return PostBack("Login.aspx", page, new Dictionary<string, string>
+            {
+                { "txtOperCode", operCode }, { "txtPwd", password }, { "txtCheckCode", Cookie("CheckCode") }, { "btnLogin", "登录" }
+            });
+        }
+
+        public bool HasFormsCookie
+        {
+            get { return Cookie(FormsCookieName) != null; }
+        }
+
+        /// <summary>The value of a cookie the site set, or null.</summary>
+        public string Cookie(string name)
+        {
+            Cookie c = Cookies.GetCookies(new Uri(TestSupport.BaseUrl))[name];
+            return c == null || c.Value == "" ? null : c.Value;
+        }
+
+        public string Get(string path)
+        {
+            Response = client.GetAsync(TestSupport.BaseUrl + path).Result;
+            return Response.Content.ReadAsStringAsync().Result;
+        }
+
+        public string Post(string path, IDictionary<string, string> fields)
+        {
+            Response = client.PostAsync(TestSupport.BaseUrl + path, new FormUrlEncodedContent(fields)).Result;
+            return Response.Content.ReadAsStringAsync().Result;
+        }
+
+        /// <summary>Posts page (the HTML last got from path) back: its hidden fields (__VIEWSTATE, __EVENTVALIDATION, ...),
+        /// then the given fields, and __EVENTTARGET/__EVENTARGUMENT when an event target is named.</summary>
+        public string PostBack(string path, string page, IDictionary<string, string> fields, string eventTarget = null, string eventArgument = "")
+        {
+            var form = HiddenFields(page);
+            if (eventTarget != null)
+            {
+                form["__EVENTTARGET"] = eventTarget;
+                form["__EVENTARGUMENT"] = eventArgument;
+            }
+            foreach (var f in fields)
+                form[f.Key] = f.Value;
+            return Post(path, form);
+        }
+
+        /// <summary>The hidden inputs of a page, by name.</summary>
+        public static Dictionary<string, string> HiddenFields(string page)
+        {
+            var fields = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(page, "<input[^>]*>", RegexOptions.IgnoreCase))
+            {
+                string tag = input.Value;
+                if (Attribute(tag, "type") == "hidden" && Attribute(tag, "name") != null)
+                    fields[Attribute(tag, "name")] = Attribute(tag, "value") ?? "";
+            }
+            return fields;
+        }
+
+        private static string Attribute(string tag, string name)
+        {
+            Match m = Regex.Match(tag, "\\s" + name + "\\s*=\\s*\"([^\"]*)\"", RegexOptions.IgnoreCase);
+            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
+        }
     }
 }

@@ -86,7 +86,7 @@ namespace WelviTia.DAL
         /// </summary>
         /// <param name="OperCode"></param>
         /// <returns></returns>
-        public static List<L_ReturnProc> ReutnLog(string OperCode)
+        public static List<WelviTia.Model.L_ReturnProc> ReutnLog(string OperCode)
         {
             // Returns every refund made by this operator code, or an empty list if there are none.
             return DbHelper.GetAccess.L_ReturnProcs.Where(a => a.RetuOperCode == OperCode).ToList();

@@ -156,7 +156,7 @@ namespace WelviTia.DAL
         // nothing matches.
         if (value.Count() > 0)
             return value.ToList();
-        return new List<H_TicketBal>(0);
+        return new List<WelviTia.Model.H_TicketBal>(0);
     
     }
 

@@ -158,12 +158,12 @@ namespace WelviTia.Printer
                 DS.Tables["Skf"].AcceptChanges();
                 DS.AcceptChanges();
 
-                // The text is written in the machine's default code page, while the declaration
-                // says GBK. The two match only where that code page is GBK.
+                // The text is written in GBK, the code page the declaration names, so the next
+                // ReadXml of the day's file reads it back.
                 sbBit.Append(@"<?xml version=""1.0""  encoding=""GBK"" standalone=""yes""?>");
                 sbBit.Append(DS.GetXml());
 
-                System.IO.File.WriteAllText(filename, sbBit.ToString(), System.Text.Encoding.Default);
+                System.IO.File.WriteAllText(filename, sbBit.ToString(), System.Text.Encoding.GetEncoding("GBK"));
             }
             catch
             {

@@ -11,7 +11,7 @@ namespace WelviTia.UI
 {
     public partial class JT_CardAdd : RoleBase
     {
-        private readonly D_OperInfo bllOper = new D_OperInfo();
+        private readonly WelviTia.BLL.D_OperInfo bllOper = new WelviTia.BLL.D_OperInfo();
         protected void Page_Load(object sender, EventArgs e)
         {
             this.Button2.Attributes.Add("onclick", ClientScript.GetPostBackEventReference(Button2, "Click") + ";this.disabled=true; this.value='读取中...';");

@@ -80,7 +80,7 @@ namespace WelviTia.UI
                 int pageSize = 50;
 
 
-                List<WelviTia.Model.L_KaLog> list = WelviTia.DAL.L_KaLog.GetList(iCurPage, pageSize, out iPageCount);
+                List<WelviTia.Model.L_KaLog> list = WelviTia.DAL.L_KaLog.GetList(iCurPage, pageSize, ref iPageCount);
 
 
                 dg1.DataSource = list;

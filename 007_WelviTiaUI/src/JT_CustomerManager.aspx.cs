@@ -44,7 +44,7 @@ namespace WelviTia.UI
 
             }
 
-            _customer = WelviTia.DAL.I_Customer.GetList(curIndex, pageSize, out maxPage, keyword);
+            _customer = WelviTia.DAL.I_Customer.GetList(curIndex, pageSize, ref maxPage, keyword);
 
 
 
@@ -59,7 +59,7 @@ namespace WelviTia.UI
         /// <summary>
         /// 属性-实体类列表
         /// </summary>
-        public List<I_Customer> _customer
+        public List<WelviTia.Model.I_Customer> _customer
         {
             get;
             set;

@@ -12,7 +12,7 @@ namespace WelviTia.UI
         protected void Page_Load(object sender, EventArgs e)
         {
 
-            D_OperInfo Bll = new D_OperInfo();
+            WelviTia.BLL.D_OperInfo Bll = new WelviTia.BLL.D_OperInfo();
             WelviTia.Model.D_OperInfo model = Bll.Oper();
             OperName.InnerHtml = string.Format("{0}---{1}",model.OperName,model.ThName);
             OperCode.InnerHtml = Bll.Oper().OperCode;

@@ -57,7 +57,7 @@ namespace WelviTia.UI
                 curIndex = int.Parse(Request.QueryString["page"]);
                 
             }
-            List<WelviTia.Model.L_SaleProc> list = WelviTia.DAL.L_SaleProc.GetListByOperCode(curIndex, pageSize, out maxPage, keyword,tBg,tEn);
+            List<WelviTia.Model.L_SaleProc> list = WelviTia.DAL.L_SaleProc.GetListByOperCode(curIndex, pageSize, ref maxPage, keyword,tBg,tEn);
             _SaleProc = list;
             ScriptManager.RegisterStartupScript(this, typeof(Page), "pages", string.Format("var page={0};var pages={1};", curIndex, maxPage), true);
         }

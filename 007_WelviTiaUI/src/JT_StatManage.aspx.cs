@@ -46,7 +46,7 @@ namespace WelviTia.UI
 
             WelviTia.BLL.C_StatInfo bll = new WelviTia.BLL.C_StatInfo();
 
-            _StatInfo = bll.GetListByCurLevel(curIndex, pageSize, out maxPage, keyword);
+            _StatInfo = bll.GetListByCurLevel(curIndex, pageSize, ref maxPage, keyword);
 
 
 

@@ -46,7 +46,7 @@ namespace WelviTia.UI
 
             WelviTia.BLL.D_TitleInfo bll = new WelviTia.BLL.D_TitleInfo();
 
-            _TitleInfo = bll.GetListByCurLevel(curIndex, pageSize, out maxPage, keyword);
+            _TitleInfo = bll.GetListByCurLevel(curIndex, pageSize, ref maxPage, keyword);
 
 
 

@@ -59,7 +59,7 @@ namespace WelviTia.UI
 
                
                 string opcode = bllOper.Oper().OperCode;
-                List<L_ReturnProc> lstRet = WelviTia.DAL.H_TicketBal.ReutnLog(opcode);
+                List<WelviTia.Model.L_ReturnProc> lstRet = WelviTia.DAL.H_TicketBal.ReutnLog(opcode);
                 dg2.DataSource = lstRet;
                 dg2.DataBind();
            

@@ -20,11 +20,11 @@ namespace WelviTia.UI.Extention.IHandler
         {
             HttpRequest request = context.Request;
             HttpResponse response = context.Response;
-            D_OperInfo op = new D_OperInfo();
+            WelviTia.BLL.D_OperInfo op = new WelviTia.BLL.D_OperInfo();
             // A missing or non-numeric ID throws here, before anything is deleted or written.
             int ID = int.Parse(request.QueryString["ID"].ToString());
             string terminalid = op.Oper().ThCode;
-            I_Requirement.Delete(terminalid,ID);
+            WelviTia.DAL.I_Requirement.Delete(terminalid,ID);
             // Written only if Delete returned without throwing.
             response.Write("true");
         }

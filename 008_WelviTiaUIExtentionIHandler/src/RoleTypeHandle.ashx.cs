@@ -20,7 +20,7 @@ namespace WelviTia.UI.Extention.IHandler
         {
             HttpRequest request = context.Request;
             HttpResponse response = context.Response;
-            D_OperInfo op = new D_OperInfo();
+            WelviTia.BLL.D_OperInfo op = new WelviTia.BLL.D_OperInfo();
             // This read is outside the try, so a failure in getting the operator's level is not
             // turned into "-1".
             string lvl = op.Oper().CurLevel.Value.ToString();

@@ -62,7 +62,7 @@ namespace WelviTia.UI.Extention.IHandler
             }
             if (fpCode != "无")
             {
-                Print.BuildTaxU(UserName, Amt, int.Parse(Cout));
+                Print.BuildTaxU(Amt, UserName, int.Parse(Cout));
             }
 
             SMarkState = WelviTia.DAL.H_OrderBal.OrderBookTicket(SaleParm, bllOper.Oper().OperCode, Request.UserHostAddress, "", OrderCode, fpCode, "", "预订取票");

@@ -1,0 +1,1 @@
+<%@ Application Inherits="WelviTia.UI.Global" Language="C#" %>

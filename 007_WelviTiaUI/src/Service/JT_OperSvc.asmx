@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="WelviTia.UI.Service.JT_OperSvc" %>
