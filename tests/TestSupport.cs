@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -7,6 +8,7 @@ using System.Net.Http;
 using System.Security.Principal;
 using System.Text.RegularExpressions;
 using System.Web;
+using WelviTia.Common;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -16,6 +18,13 @@ namespace WelviTia.Tests
     /// <summary>What the tests share: the site's address, the seeded operator, a request context for BLL/DAL calls.</summary>
     public static class TestSupport
     {
+        /// <summary>Under Mono, once System.Web starts in xunit's AppDomain, configuration comes from the web configuration,
+        /// which does not see this assembly's .config: the connection string is read before and put where DBConfig caches it.</summary>
+        static TestSupport()
+        {
+            CacheHelp.Insert("ConnectionStrings_Collect", ConfigurationManager.ConnectionStrings["DBConncetion"].ConnectionString, 120);
+        }
+
         public const string Admin = "admin";
         public const string AdminPassword = "888888";
 
