@@ -359,10 +359,11 @@ namespace WelviTia.Tests
             TestSupport.Login(TestSupport.Admin);
             string th = NewTheatre("");
             string sub = BLL.D_Area.GetID();
-            BLL.D_Area.Add(new Model.D_Area { AreaCode = sub, AreaName = "池座", ThCode = th, ThName = "剧院" + th, x = "0", y = "0", ex = "2", ey = "2" });
-            // DrawSeateHandler: one seat per cell, numbered row by row.
-            for (int i = 1; i <= 4; i++)
-                BLL.D_SubArea.SeatCreate(i.ToString(), "2", "2", sub, "池座", th, sub);
+            BLL.D_Area.Add(new Model.D_Area { AreaCode = sub, AreaName = "池座", ThCode = th, ThName = "剧院" + th, x = "0", y = "0", ex = "4", ey = "3" });
+            // DrawSeateHandler: one seat per cell of 4 columns by 3 rows, numbered row by row.
+            for (int i = 1; i <= 12; i++)
+                BLL.D_SubArea.SeatCreate(i.ToString(), "4", "3", sub, "池座", th, sub);
+            string[] all = Enumerable.Range(1, 12).Select(a => a.ToString()).ToArray();
             BLL.D_SetSubArea.updateRow(sub, "3", "A");
             BLL.D_SetSubArea.updateCow(sub, "3", "8");
             BLL.D_SetSubArea.updateNote(sub, "3", "池座左");
@@ -383,10 +384,10 @@ namespace WelviTia.Tests
 
             TestSupport.Login(TestSupport.Admin);
             var map = BLL.D_SubArea.GetSeatMap(sub, th);
-            Assert.Equal(new[] { "1", "2", "3", "4" }, map.Select(a => a.sixid));
+            Assert.Equal(all, map.Select(a => a.sixid));
             Assert.Equal(new[] { "A", "8", "池座左", "靠过道" }, new[] { map[2].row, map[2].cow, map[2].note, map[2].msg });
             Assert.Equal(new[] { "1", "2" }, new[] { map[1].row, map[1].cow });
-            Assert.Equal(new[] { "1", "1", "1", "0" }, map.Select(a => a.visible));
+            Assert.Equal(all.Select(a => a == "4" ? "0" : "1"), map.Select(a => a.visible));
             Assert.Equal("甲票", map[1].ticketname);
             Assert.Equal(new[] { "100", "80", "80" }, map.Take(3).Select(a => Convert.ToString(Convert.ToDecimal(a.price))));
 
@@ -395,11 +396,12 @@ namespace WelviTia.Tests
             BLL.D_SubAreaProc.AddProc(show, th);
             TestSupport.Login(TestSupport.Admin);
             var seats = BLL.D_SubAreaProc.SeatListGet(show, sub, th);
-            Assert.Equal(new[] { "1", "2", "3", "4" }, seats.Select(a => a.Sixid));
+            // GetSeatList lays the seats out in this order, row by row.
+            Assert.Equal(all, seats.Select(a => a.Sixid));
             Assert.Equal("0", seats[3].Visible);
             Assert.Equal(100m, seats[0].Price);
-            var picked = BLL.D_SubAreaProc.CheckListGet(th, sub, show, new[] { "3", "1" });
-            Assert.Equal(new[] { "1", "3" }, picked.Select(a => a.Sixid));
+            var picked = BLL.D_SubAreaProc.CheckListGet(th, sub, show, new[] { "11", "3", "1" });
+            Assert.Equal(new[] { "1", "3", "11" }, picked.Select(a => a.Sixid));
             Assert.Equal("A排8号", picked[1].Row + "排" + picked[1].Cow + "号");
             var names = BLL.D_SubAreaProc.GetTicketName(show, sub);
             Assert.Equal(new decimal?[] { 80m, 100m }, names.Select(a => a.Price).OrderBy(a => a));
