@@ -8,7 +8,7 @@ dotnet build WelviTia.slnx -nologo -v q
 trap 'bash scripts/site.sh stop; bash scripts/db.sh stop' EXIT
 bash scripts/db.sh start
 bash scripts/db.sh load
-bash scripts/site.sh start
+WELVITIA_CARD=12345678 bash scripts/site.sh start
 PKGS=$(dotnet nuget locals global-packages --list | sed 's/^[^:]*: *//')
 set +e
 mono "$PKGS/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/WelviTia.Tests.dll -noshadow -xml .test-results.xml

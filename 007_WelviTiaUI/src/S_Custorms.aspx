@@ -10,6 +10,7 @@
 <input type="submit" value="查询" />
 </form>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="sm" runat="server" />
 <table border="1">
 <tr><th>ID</th><th>客户编号</th><th>姓名</th><th>性别</th><th>电话</th><th>单位</th><th>地址</th><th>客户类型</th><th>登记时间</th></tr>
 <% if (_customer != null) foreach (var c in _customer) { %>
