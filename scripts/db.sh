@@ -24,14 +24,14 @@ wait_for() {  # wait_for <what> <command...>
 }
 
 start() {
-  mkdir -p "$RUN" "$ROOT/.data"
+  mkdir -p "$RUN/mariadb-tmp" "$ROOT/.data"
   if [ ! -d "$DATA/mysql" ]; then
     mariadb-install-db --no-defaults --datadir="$DATA" --user=root --auth-root-authentication-method=normal \
       --skip-test-db --lower-case-table-names=1 >"$RUN/mariadb-install.log" 2>&1
   fi
   if ! running "$RUN/mariadb.pid"; then
     mariadbd --no-defaults --datadir="$DATA" --user=root --bind-address=127.0.0.1 --port=$MYPORT \
-      --socket="$SOCK" --pid-file="$RUN/mariadb.pid" --log-error="$RUN/mariadb.err" \
+      --socket="$SOCK" --tmpdir="$RUN/mariadb-tmp" --pid-file="$RUN/mariadb.pid" --log-error="$RUN/mariadb.err" \
       --lower-case-table-names=1 --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
       --skip-log-bin >/dev/null 2>&1 &
     wait_for MariaDB eval "$MYSQL -e 'select 1' >/dev/null 2>&1"
