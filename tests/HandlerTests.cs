@@ -46,7 +46,7 @@ namespace WelviTia.Tests
         /// <summary>Draws a new 4 x 3 area through DrawSeateHandler, prices seats through DrawPriceColor and hides seat 12.</summary>
         public static string DrawArea(SiteClient site, string thCode)
         {
-            string area = TestSupport.Unique("A");
+            string area = TestSupport.Unique("1"); // numeric, as D_Area.GetID expects of area codes
             site.Get("DrawSeateHandler.ashx?ex=4&ey=3&subcode=" + area + "&subname=" + Q("一楼" + area) + "&thcode=" + thCode + "&AreaCode=" + area);
             site.Get("DrawPriceColor.ashx?Name=" + Q("成人票") + "&Price=100&Color=" + Q("#ff0000") + "&SubCode=" + area + "&SeatList=" + Q("1|2|3|4|5|6|7|8|"));
             site.Get("DrawPriceColor.ashx?Name=" + Q("儿童票") + "&Price=50&Color=" + Q("#0000ff") + "&SubCode=" + area + "&SeatList=" + Q("9|10|11|"));

@@ -8,7 +8,7 @@
 <body>
     <form id="form1" runat="server">
     <p><a href="JT_ReturnManager.aspx?S=1">审核中</a> <a href="JT_ReturnManager.aspx?S=2">已审核通过</a></p>
-    <asp:DataGrid ID="dg1" runat="server" AutoGenerateColumns="false" OnItemDataBound="dg1_ItemDataBound">
+    <asp:DataGrid ID="dg1" runat="server" EnableViewState="false" AutoGenerateColumns="false" OnItemDataBound="dg1_ItemDataBound">
         <Columns>
             <asp:BoundColumn DataField="BarCode" HeaderText="条形码" />
             <asp:BoundColumn DataField="stitlecode" HeaderText="演出编号" />

@@ -18,7 +18,7 @@ namespace WelviTia.UI
         {
             try
             {
-                FileUpload1.SaveAs(Server.MapPath("BarCode"));
+                FileUpload1.SaveAs(Server.MapPath("BarCode/Barcode.fr3"));
                 Common.JsMsg.Alert("上传成功！");
             }
             catch

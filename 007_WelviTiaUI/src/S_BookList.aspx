@@ -13,7 +13,17 @@
         电话：<asp:Label ID="Label3" runat="server" />
     </p>
     <asp:Panel ID="Panel2" runat="server">
-        <asp:DataGrid ID="dg1" runat="server" OnItemDataBound="dg1_ItemDataBound" />
+        <asp:DataGrid ID="dg1" runat="server" AutoGenerateColumns="false" OnItemDataBound="dg1_ItemDataBound">
+            <Columns>
+                <asp:BoundColumn DataField="Ordercode" HeaderText="订单号" />
+                <asp:BoundColumn DataField="Stitle" HeaderText="演出名称" />
+                <asp:BoundColumn DataField="Ticketname" HeaderText="票类" />
+                <asp:BoundColumn DataField="Row" HeaderText="排" />
+                <asp:BoundColumn DataField="Cow" HeaderText="座" />
+                <asp:BoundColumn DataField="Price" HeaderText="票价" />
+                <asp:BoundColumn DataField="OrderDate" HeaderText="预留日期" />
+            </Columns>
+        </asp:DataGrid>
     </asp:Panel>
     </form>
 </body>

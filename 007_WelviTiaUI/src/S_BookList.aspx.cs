@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -25,6 +26,8 @@ public class S_BookList : System.Web.UI.Page
             Label1.Text = HttpUtility.HtmlEncode(Request.QueryString["Ordercode"].ToString());
             Label3.Text = HttpUtility.HtmlEncode(Request.QueryString["usertel"].ToString());
             Label2.Text = HttpUtility.HtmlEncode(Request.QueryString["usertext"].ToString());
+            dg1.DataSource = WelviTia.DAL.DbHelper.GetAccess.H_BookBals.Where(a => a.Ordercode == Request.QueryString["Ordercode"]).ToList();
+            dg1.DataBind();
 
 
         }

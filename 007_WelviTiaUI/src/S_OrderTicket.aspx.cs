@@ -118,7 +118,7 @@ namespace WelviTia.UI
                             Print.BuildTaxU(dg1.Items[j].Cells[7].Text, dg1.Items[j].Cells[1].Text, int.Parse(dg1.Items[j].Cells[6].Text));
                         }
  
-                        i = WelviTia.BLL.H_OrderBal.OrderBookTicket(sp, bllOper.Oper().OperCode, Request.UserHostAddress, "", dg1.Items[j].Cells[1].Text, taxcode, "", "预订取票");
+                        i = WelviTia.BLL.H_OrderBal.OrderBookTicket(sp, bllOper.Oper().OperCode, Request.UserHostAddress, "", dg1.Items[j].Cells[0].Text, taxcode, "", "预订取票");
                         if (i)
                         {
                             List<L_OrderBal> _getList = WelviTia.BLL.H_OrderBal.GetOrderInfoList(dg1.Items[j].Cells[0].Text, dg1.Items[j].Cells[2].Text);

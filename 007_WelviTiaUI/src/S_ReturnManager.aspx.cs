@@ -85,16 +85,17 @@ namespace WelviTia.UI
 
         protected void ImageButton1_Command(object sender, EventArgs e)
         {
-            string orderCode = dg1.Items[0].Cells[0].Text;
-            string userCode = dg1.Items[0].Cells[1].Text;
+            DataGridItem row = (DataGridItem)((System.Web.UI.Control)sender).NamingContainer;
+            string orderCode = row.Cells[0].Text;
+            string userCode = row.Cells[1].Text;
             if (!WelviTia.DAL.H_Return.GetStatus(orderCode, userCode))
             {
-                string _session_id = dg1.Items[0].Cells[4].Text;
-                string _userCode = dg1.Items[0].Cells[6].Text;
-                string _userName = dg1.Items[0].Cells[7].Text;
-                string _fee = dg1.Items[0].Cells[5].Text;
-                string _seatCode = dg1.Items[0].Cells[8].Text;
-                string _remark = dg1.Items[0].Cells[9].Text;
+                string _session_id = row.Cells[4].Text;
+                string _userCode = row.Cells[6].Text;
+                string _userName = row.Cells[7].Text;
+                string _fee = row.Cells[5].Text;
+                string _seatCode = row.Cells[8].Text;
+                string _remark = row.Cells[9].Text;
 
 
                 string _opercode = bllOper.Oper().OperCode;
