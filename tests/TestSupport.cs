@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
@@ -107,7 +108,9 @@ namespace WelviTia.Tests
 
         public string Post(string path, IDictionary<string, string> fields)
         {
-            Response = client.PostAsync(TestSupport.BaseUrl + path, new FormUrlEncodedContent(fields)).Result;
+            // encoded by hand: FormUrlEncodedContent refuses fields past 65,519 characters (a large __VIEWSTATE)
+            string body = string.Join("&", fields.Select(f => HttpUtility.UrlEncode(f.Key) + "=" + HttpUtility.UrlEncode(f.Value)));
+            Response = client.PostAsync(TestSupport.BaseUrl + path, new StringContent(body, Encoding.UTF8, "application/x-www-form-urlencoded")).Result;
             return Response.Content.ReadAsStringAsync().Result;
         }
 
