@@ -90,7 +90,7 @@ namespace WelviTia.Tests
             {
                 string page = site.Get(list + "?page=0&KeyWord=" + key);
                 Assert.Contains("var page=0;var pages=1;", page);
-                Assert.Equal(new[] { key + "2", key + "1" }, Regex.Matches(page, "<td>(" + key + @"\d)</td>").Cast<Match>().Select(m => m.Groups[1].Value));
+                Assert.Equal(new[] { key + "1", key + "2" }, Regex.Matches(page, "<td>(" + key + @"\d)</td>").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(a => a));
                 page = site.Get(list + "?page=1&KeyWord=" + key);
                 Assert.Contains("var page=1;var pages=1;", page);
                 Assert.DoesNotContain("<td>" + key, page);

@@ -45,7 +45,7 @@ namespace WelviTia.Tests
         /// <summary>A code no earlier run used, at most 10 characters.</summary>
         public static string Unique(string prefix)
         {
-            return prefix + (next++).ToString();
+            return prefix + (next++).ToString("D8");
         }
 
         static long next = DateTime.Now.Ticks / 10000000 % 1000000 * 100;
