@@ -9,26 +9,6 @@ namespace WelviTia.Tests
     /// <summary>The back-office jobs through BLL and DAL against the database (MariaDB behind the SQL Server stand-in).</summary>
     public class DataTests
     {
-        static string NewTheatre(string company)
-        {
-            string th = TestSupport.Unique("T");
-            BLL.C_TheaterInfo.Add(new Model.C_TheaterInfo { ThCode = th, ThName = "剧院" + th, CompayCode = company, ThState = 1 });
-            return th;
-        }
-
-        /// <summary>An operator as JT_OperSvc.Add makes one: password 888888, rights of the level seeded but not granted.</summary>
-        static string NewOper(char level, string th, string company)
-        {
-            string code = TestSupport.Unique("O");
-            BLL.D_OperInfo.Add(new Model.D_OperInfo
-            {
-                OperCode = code, OperName = "操作员" + code, ThCode = th, ThName = "剧院" + th, CompanyCode = company,
-                barcode = code, CurCheckNum = 0, CurLevel = level, CurStatus = '1', SaleType = "1", ZheKou = 10.0m,
-                Password = DESEncrypt.Encrypt("888888")
-            });
-            return code;
-        }
-
         [Fact]
         public void TitleSortsAreAddedUpdatedListedByGroupAndDeleted()
         {
@@ -53,9 +33,9 @@ namespace WelviTia.Tests
         public void NoticesAreKeptPerTheatreOfTheOperator()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("");
-            string other = NewTheatre("");
-            string oper = NewOper('3', th, "");
+            string th = TestSupport.NewTheatre("");
+            string other = TestSupport.NewTheatre("");
+            string oper = TestSupport.NewOper('3', th, "");
             string title = "通知" + th;
 
             TestSupport.Login(oper);
@@ -84,7 +64,7 @@ namespace WelviTia.Tests
         public void TheatresAreAddedUpdatedListedAndDeleted()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("C1");
+            string th = TestSupport.NewTheatre("C1");
             Assert.True(BLL.C_TheaterInfo.Exists(th));
 
             BLL.C_TheaterInfo.Update(new Model.C_TheaterInfo { ThCode = th, ThName = "新名" + th, ThTel = "010-1", CompayCode = "C1", ThState = 1 });
@@ -124,14 +104,14 @@ namespace WelviTia.Tests
         {
             TestSupport.Login(TestSupport.Admin);
             string company = TestSupport.Unique("C");
-            string th = NewTheatre(company);
-            string other = NewTheatre("");
+            string th = TestSupport.NewTheatre(company);
+            string other = TestSupport.NewTheatre("");
             string mark = TestSupport.Unique("站");
             string mine = mark + "A", theirs = mark + "B";
             BLL.C_StatInfo.Add(new Model.C_StatInfo { StatCode = mine, StatName = "售票点", ThCode = th });
             BLL.C_StatInfo.Add(new Model.C_StatInfo { StatCode = theirs, StatName = "售票点", ThCode = other });
             BLL.C_StatInfo.Update(new Model.C_StatInfo { StatCode = mine, StatName = "一号窗口", ThCode = th, Note = "改" });
-            string system = NewOper('0', th, company), admin = NewOper('3', th, company), byCompany = NewOper('7', other, company), seller = NewOper('1', th, company);
+            string system = TestSupport.NewOper('0', th, company), admin = TestSupport.NewOper('3', th, company), byCompany = TestSupport.NewOper('7', other, company), seller = TestSupport.NewOper('1', th, company);
 
             Func<string, List<string>> list = oper =>
             {
@@ -153,7 +133,7 @@ namespace WelviTia.Tests
         public void ListPagesCountRoundsUpAndPagesAreZeroBased()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("");
+            string th = TestSupport.NewTheatre("");
             string mark = TestSupport.Unique("P");
             for (int i = 1; i <= 5; i++)
                 BLL.C_StatInfo.Add(new Model.C_StatInfo { StatCode = mark + i, StatName = "点", ThCode = th });
@@ -185,8 +165,8 @@ namespace WelviTia.Tests
         public void OperatorsGetRightsByLevelPasswordsAndAreDeletedWithTheirRights()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("");
-            string code = NewOper('3', th, "");
+            string th = TestSupport.NewTheatre("");
+            string code = TestSupport.NewOper('3', th, "");
             var levelRights = BLL.C_CodeNote.GetListAllRoles("3").Select(a => a.CodeVal).ToList();
             Assert.NotEmpty(levelRights);
             // Adding seeds every right of the level, none of them granted yet.
@@ -220,8 +200,8 @@ namespace WelviTia.Tests
         public void RoleListHoldsOnlyGrantedRightsAndRegrantingStartsFromNone()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("");
-            string code = NewOper('3', th, "");
+            string th = TestSupport.NewTheatre("");
+            string code = TestSupport.NewOper('3', th, "");
             var levelRights = BLL.C_CodeNote.GetListAllRoles("3").Select(a => a.CodeVal).OrderBy(a => a).ToList();
             Assert.True(levelRights.Count >= 2);
 
@@ -247,7 +227,7 @@ namespace WelviTia.Tests
         public void CustomersAreAddedFoundAndDeleted()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("");
+            string th = TestSupport.NewTheatre("");
             string phone = TestSupport.Unique("139");
             // As AddCustom.ashx fills it.
             BLL.I_Customer.Add(new Model.I_Customer
@@ -275,8 +255,8 @@ namespace WelviTia.Tests
         public void CallRecordsAreListedAndDeletedWithinTheTheatre()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("");
-            string oper = NewOper('3', th, "");
+            string th = TestSupport.NewTheatre("");
+            string oper = TestSupport.NewOper('3', th, "");
             WelviTia.DAL.I_Requirement.Add(new Model.I_Requirement { ThCode = th, OperCode = oper, UserName = "李四", RequirementContent = "要两张票", RequirementDate = DateTime.Now });
             var record = WelviTia.DAL.I_Requirement.GetList(oper).Single();
             Assert.Equal("要两张票", record.RequirementContent);
@@ -287,7 +267,7 @@ namespace WelviTia.Tests
             Assert.Equal("已回电", new WelviTia.DAL.I_Requirement().GetModel(th, record.RequirementID).HandleContent);
 
             // RequestionHandler deletes within the operator's own theatre only.
-            string other = NewTheatre("");
+            string other = TestSupport.NewTheatre("");
             Assert.Throws<InvalidOperationException>(() => WelviTia.DAL.I_Requirement.Delete(other, record.RequirementID));
             WelviTia.DAL.I_Requirement.Delete(new BLL.D_OperInfo().Oper().ThCode, record.RequirementID);
             TestSupport.Login(oper);
@@ -298,8 +278,8 @@ namespace WelviTia.Tests
         public void ShowsAreLockedListedByLevelAndByDates()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("");
-            string other = NewTheatre("");
+            string th = TestSupport.NewTheatre("");
+            string other = TestSupport.NewTheatre("");
             string mark = TestSupport.Unique("演");
             string show = TestSupport.Unique("S"), away = TestSupport.Unique("S");
             DateTime begin = DateTime.Today.AddDays(30);
@@ -311,7 +291,7 @@ namespace WelviTia.Tests
             Assert.Equal("1", new BLL.D_TitleInfo().GetModel(show).note);
             Assert.Equal("正常", BLL.D_TitleInfo.SetStatus(show));
 
-            string system = NewOper('0', th, ""), admin = NewOper('3', th, ""), seller = NewOper('1', th, "");
+            string system = TestSupport.NewOper('0', th, ""), admin = TestSupport.NewOper('3', th, ""), seller = TestSupport.NewOper('1', th, "");
             Func<string, List<string>> list = oper =>
             {
                 TestSupport.Login(oper);
@@ -336,7 +316,7 @@ namespace WelviTia.Tests
         public void AreasAreAddedRenamedListedAndDeleted()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("");
+            string th = TestSupport.NewTheatre("");
             string code = BLL.D_Area.GetID();
             Assert.False(BLL.D_Area.Exists(code));
             // As JT_SubAreaSvc.Add fills it.
@@ -357,7 +337,7 @@ namespace WelviTia.Tests
         public void SeatTemplateIsDrawnPricedAndCopiedIntoAShow()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("");
+            string th = TestSupport.NewTheatre("");
             string sub = BLL.D_Area.GetID();
             BLL.D_Area.Add(new Model.D_Area { AreaCode = sub, AreaName = "池座", ThCode = th, ThName = "剧院" + th, x = "0", y = "0", ex = "4", ey = "3" });
             // DrawSeateHandler: one seat per cell of 4 columns by 3 rows, numbered row by row.
@@ -412,7 +392,7 @@ namespace WelviTia.Tests
         public void BundlesGetTheNextCodeAndAreListedPerShow()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("");
+            string th = TestSupport.NewTheatre("");
             string show = TestSupport.Unique("S");
             string code = WelviTia.DAL.D_TaoTab.GetIndex();
             // As JT_SaleZC.BtnAdd_Click fills it.
@@ -429,7 +409,7 @@ namespace WelviTia.Tests
         public void InvoiceNumberAdvancesKeepingItsWidth()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre("");
+            string th = TestSupport.NewTheatre("");
             Assert.False(BLL.D_Tax.Exists(th));
             // D_Tax has no LINQ key, so the stock row is written by SQL as an administrator would.
             WelviTia.DAL.DbHelper.GetAccess.ExecuteCommand("insert into D_Tax (Fpmc, Fpdm, fpsy, fpqs, fpsz, swbh, qymc, ThCode) values ({0},{1},{2},{3},{4},{5},{6},{7})",

@@ -10,21 +10,6 @@ namespace WelviTia.Tests
     /// <summary>The notice, station, show, bundle, customer, card, check-in and system pages over HTTP on the running site.</summary>
     public class PageTestsA
     {
-        /// <summary>An operator of level 3 in theatre th (made through BLL as JT_OperSvc.Add does) holding only the given rights.</summary>
-        static string NewOper(string th, params string[] rights)
-        {
-            TestSupport.Login(TestSupport.Admin);
-            string code = TestSupport.Unique("O");
-            BLL.D_OperInfo.Add(new Model.D_OperInfo
-            {
-                OperCode = code, OperName = "操作员" + code, ThCode = th, ThName = "剧院" + th, CompanyCode = "", barcode = code,
-                CurCheckNum = 0, CurLevel = '3', CurStatus = '1', SaleType = "1", ZheKou = 10.0m, Password = DESEncrypt.Encrypt("888888")
-            });
-            foreach (string right in rights)
-                BLL.M_OperRight.Update(code, right, 1);
-            return code;
-        }
-
         /// <summary>The text inside the element with this id (label, span).</summary>
         static string Inner(string page, string id)
         {
@@ -152,7 +137,7 @@ namespace WelviTia.Tests
             var db = DAL.DbHelper.GetAccess;
             db.L_KaLogs.DeleteAllOnSubmit(db.L_KaLogs.Where(a => a.ThCode.StartsWith("0")));
             db.SubmitChanges();
-            string oper = NewOper(TestSupport.Unique("0"), "3001", "3002", "3003", "3004");
+            string oper = TestSupport.NewOper('3', TestSupport.Unique("0"), "", "3001", "3002", "3003", "3004");
             var site = SiteClient.LoginAs(oper, "888888");
             string card = TestSupport.Unique("K");
 
@@ -247,7 +232,8 @@ namespace WelviTia.Tests
         [Fact]
         public void GatedPageRefusesAnOperatorWithoutItsRight()
         {
-            string oper = NewOper("1001", "3005");
+            TestSupport.Login(TestSupport.Admin);
+            string oper = TestSupport.NewOper('3', "1001", "", "3005");
             var site = SiteClient.LoginAs(oper, "888888");
             Assert.Contains("name=\"BtnSelete\"", site.Get("JT_CheckManager.aspx"));
             string page = site.Get("JT_SystemInfo.aspx");

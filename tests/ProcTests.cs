@@ -21,26 +21,6 @@ namespace WelviTia.Tests
             public string Th, Sub, Title;
         }
 
-        static string NewTheatre()
-        {
-            string th = TestSupport.Unique("T");
-            BLL.C_TheaterInfo.Add(new Model.C_TheaterInfo { ThCode = th, ThName = "剧院" + th, CompayCode = "", ThState = 1 });
-            return th;
-        }
-
-        /// <summary>An operator of the theatre as JT_OperSvc.Add makes one (rights of the level, none granted).</summary>
-        static string NewOper(char level, string th)
-        {
-            string code = TestSupport.Unique("O");
-            BLL.D_OperInfo.Add(new Model.D_OperInfo
-            {
-                OperCode = code, OperName = "操作员" + code, ThCode = th, ThName = "剧院" + th, CompanyCode = "",
-                barcode = code, CurCheckNum = 0, CurLevel = level, CurStatus = '0', SaleType = "1", ZheKou = 10.0m,
-                Password = DESEncrypt.Encrypt("888888")
-            });
-            return code;
-        }
-
         /// <summary>DrawSeateHandler: a new sub-area gets its grid, an existing one is cleared and drawn again.</summary>
         static void Draw(string th, string sub, string ex, string ey)
         {
@@ -65,7 +45,7 @@ namespace WelviTia.Tests
         static Show NewShow()
         {
             TestSupport.Login(TestSupport.Admin);
-            var s = new Show { Th = NewTheatre(), Sub = BLL.D_Area.GetID(), Title = TestSupport.Unique("S") };
+            var s = new Show { Th = TestSupport.NewTheatre(""), Sub = BLL.D_Area.GetID(), Title = TestSupport.Unique("S") };
             Draw(s.Th, s.Sub, "2", "2");
             Price(s.Sub, "甲票", "100", "#ff0000", "1", "2");
             Price(s.Sub, "乙票", "80", "#00ff00", "3", "4");
@@ -117,7 +97,7 @@ namespace WelviTia.Tests
         public void TheMenuListsThePagesOfTheGrantedRightsOnly()
         {
             TestSupport.Login(TestSupport.Admin);
-            string op = NewOper('3', NewTheatre());
+            string op = TestSupport.NewOper('3', TestSupport.NewTheatre(""), "");
             TestSupport.Login(op);
             Assert.Empty(new BLL.C_CodeNote().GetSystemMenu());
 
@@ -135,7 +115,7 @@ namespace WelviTia.Tests
         public void ASeatGridIsDrawnPricedHiddenAndRedrawn()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre();
+            string th = TestSupport.NewTheatre("");
             string sub = BLL.D_Area.GetID();
             Draw(th, sub, "3", "2");
             Price(sub, "甲票", "100", "#ff0000", "1", "2");
@@ -359,8 +339,8 @@ namespace WelviTia.Tests
         public void CardsAreIssuedToppedUpReportedLostAndLogged()
         {
             TestSupport.Login(TestSupport.Admin);
-            string th = NewTheatre();
-            string op = NewOper('3', th);
+            string th = TestSupport.NewTheatre("");
+            string op = TestSupport.NewOper('3', th, "");
             string card = TestSupport.Unique("K");
             string id = TestSupport.Unique("ID");
 

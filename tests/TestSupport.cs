@@ -49,6 +49,29 @@ namespace WelviTia.Tests
         }
 
         static long next = DateTime.Now.Ticks / 10000000 % 1000000 * 100;
+
+        /// <summary>A new theatre of the company.</summary>
+        public static string NewTheatre(string company)
+        {
+            string th = Unique("T");
+            BLL.C_TheaterInfo.Add(new Model.C_TheaterInfo { ThCode = th, ThName = "剧院" + th, CompayCode = company, ThState = 1 });
+            return th;
+        }
+
+        /// <summary>An operator as JT_OperSvc.Add makes one: password 888888, the rights of the level seeded, only the given ones granted.</summary>
+        public static string NewOper(char level, string th, string company, params string[] rights)
+        {
+            string code = Unique("O");
+            BLL.D_OperInfo.Add(new Model.D_OperInfo
+            {
+                OperCode = code, OperName = "操作员" + code, ThCode = th, ThName = "剧院" + th, CompanyCode = company,
+                barcode = code, CurCheckNum = 0, CurLevel = level, CurStatus = '0', SaleType = "1", ZheKou = 10.0m,
+                Password = DESEncrypt.Encrypt("888888")
+            });
+            foreach (string right in rights)
+                BLL.M_OperRight.Update(code, right, 1);
+            return code;
+        }
     }
 
     /// <summary>A browser on the running site: keeps its cookies, signs in through Login.aspx, posts forms back.</summary>
