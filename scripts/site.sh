@@ -45,6 +45,9 @@ http {
     listen 127.0.0.1:@PORT@;
     server_name 127.0.0.1;
     root @SITE@;
+    location = / {
+      index Default.aspx;
+    }
     location / {
       fastcgi_pass unix:@SOCK@;
       fastcgi_param SCRIPT_FILENAME $request_filename;

@@ -287,7 +287,7 @@ namespace WelviTia.Tests
         }
 
         [Fact]
-        public void NoticesAreListedAndDeleted()
+        public void NoticesAreListedTopSix()
         {
             TestSupport.Login(TestSupport.Admin);
             var notice = new Model.D_Boardinfo { sTitle = TestSupport.Unique("公告"), sContent = "内容", sdate = "1990-01-01", Stime = "00:00:00", note = "启用", ThCode = show.ThCode };
@@ -296,9 +296,6 @@ namespace WelviTia.Tests
             Assert.Contains("S_Board.aspx?BoardID=" + notice.id + "'", top);
             Assert.Contains(notice.sTitle + "</a>", top);
             Assert.Contains("1990-01-0100:00:00", top);
-
-            site.Get("BoardHandler.ashx?IdList=" + notice.id + "|");
-            Assert.DoesNotContain("S_Board.aspx?BoardID=" + notice.id + "'", site.Get("BoardListTop6Handler.ashx"));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Web;
 using WelviTia.Common;
 using Xunit;
 
@@ -24,25 +25,28 @@ namespace WelviTia.Tests
         }
 
         [Fact]
-        public void NoticeIsAddedEditedAndRead()
+        public void NoticeIsAddedListedEditedReadAndDeleted()
         {
             var site = SiteClient.LoginAs(TestSupport.Admin, TestSupport.AdminPassword);
             string title = TestSupport.Unique("通知");
+            Assert.Contains("<a href=\"JT_BoardAdd.aspx?Flag=Add\">", site.Get("JT_BoardManager.aspx"));
             string page = site.Get("JT_BoardAdd.aspx?Flag=Add");
             string time = Value(page, "txtTime");
             Assert.Matches(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d$", time);
-            site.PostBack("JT_BoardAdd.aspx?Flag=Add", page, new Dictionary<string, string>
+            page = site.PostBack("JT_BoardAdd.aspx?Flag=Add", page, new Dictionary<string, string>
             {
                 { "TxtTitle", title }, { "TxtContent", "今晚演出" }, { "txtTime", time }, { "chState", "on" }, { "BtnAdd", "添加" }
             });
+
+            // Add ends on the theatre's notice list: the new one is listed first, with its state and its edit link.
             Assert.EndsWith("/JT_BoardManager.aspx", site.Url.AbsolutePath);
+            Assert.Contains("var page=0;var pages=", page);
+            Match row = Regex.Match(page, "<input type=\"checkbox\" name=\"ID\" value=\"(\\d+)\" /></td><td>" + title + "</td><td>" + time.Substring(0, 10)
+                + "</td><td>" + time.Substring(11) + "\\s*</td><td>启用</td>\\s*<td><a href=\"(JT_BoardAdd.aspx\\?Flag=Edite&amp;ID=\\1)\">");
+            Assert.True(row.Success, page);
+            string id = row.Groups[1].Value;
 
-            TestSupport.Login(TestSupport.Admin);
-            int pages = 0;
-            var notice = BLL.D_Boardinfo.GetListByThCode(0, 10, ref pages, "1001", title).Single();
-            Assert.Equal(new[] { "启用", time.Substring(0, 10), time.Substring(11) }, new[] { notice.note, notice.sdate, notice.Stime.Trim() });
-
-            string edit = "JT_BoardAdd.aspx?Flag=Edite&ID=" + notice.id;
+            string edit = HttpUtility.HtmlDecode(row.Groups[2].Value);
             page = site.Get(edit);
             Assert.Equal(title, Value(page, "TxtTitle"));
             Assert.Contains("name=\"chState\" checked", page.Replace("checked=\"checked\"", "checked"));
@@ -53,11 +57,16 @@ namespace WelviTia.Tests
             });
             Assert.Contains("alert('修改成功！')", page);
 
-            page = site.Get("S_Board.aspx?BoardID=" + notice.id);
+            page = site.Get("S_Board.aspx?BoardID=" + id);
             Assert.Equal(new[] { title + "改", "2030-01-02 19:30:00", "改期" }, new[] { Inner(page, "spTitle"), Inner(page, "spTime").Trim(), Inner(page, "spContent") });
             Assert.Matches("<title>\\s*" + title + "改\\s*</title>", page);
+            Assert.Contains("<td>" + title + "改</td><td>2030-01-02</td><td>19:30:00", site.Get("JT_BoardManager.aspx"));
             TestSupport.Login(TestSupport.Admin);
-            Assert.Equal("禁用", new BLL.D_Boardinfo().GetModel(notice.id).note);
+            Assert.Equal("禁用", new BLL.D_Boardinfo().GetModel(int.Parse(id)).note);
+
+            // The list's delete button sends the ticked ids to BoardHandler; the reloaded list no longer has the notice.
+            site.Get("BoardHandler.ashx?IdList=" + id + "|");
+            Assert.DoesNotContain("value=\"" + id + "\"", site.Get("JT_BoardManager.aspx"));
         }
 
         [Fact]

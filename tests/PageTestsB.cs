@@ -214,7 +214,7 @@ namespace WelviTia.Tests
                 page = site.PostBack("S_ReturnTicket.aspx", page, Fields("DropDownList1", show, "t5", barcode, "Button2", "按条形码查询"));
                 Assert.Contains("<td>" + barcode + "</td><td>" + show + "</td>", page);
                 page = site.PostBack("S_ReturnTicket.aspx", page, Fields("DropDownList1", show, "t5", barcode, "Button3", "申请退票"));
-                Assert.Contains("退票申请操作成功!", page);
+                Assert.Contains("alert('退票申请操作成功!');location.href='S_ReturnTicket.aspx';", page);
             }
             page = site.PostBack("S_ReturnTicket.aspx", page, Fields("DropDownList1", show, "t5", barcodes[1], "Button3", "申请退票"));
             Assert.Contains("此票已提交退票申请！", page);
@@ -303,8 +303,10 @@ namespace WelviTia.Tests
             page = site.PostBack("Sale_N_OperSaleReport.aspx", page, Fields("DropDownList1", "话剧", "Button1", "查询"));
             Assert.Contains("<td>" + show + "</td><td>演出" + show + "</td><td>话剧</td>", page);
 
-            site.PostBack("Sale_N_OperSaleReport.aspx", page, Fields("TextBox3", "2020-01-01", "TextBox4", "2020-01-31", "YX_CH", show, "Button3", "统计"));
+            page = site.PostBack("Sale_N_OperSaleReport.aspx", page, Fields("TextBox3", "2020-01-01", "TextBox4", "2020-01-31", "YX_CH", show, "Button3", "统计"));
             Assert.Equal("/S_SaleReport.aspx?Bdate=2020-01-01&Edate=2020-01-31&StitleCode=" + show, site.Url.PathAndQuery);
+            Assert.Contains("<tr><th>Report</th><td>Reprot4.rpt</td></tr><tr><th>@Par1</th><td>2020-01-01</td></tr><tr><th>@Par2</th><td>2020-01-31</td></tr><tr><th>@Par3</th><td>"
+                + TestSupport.Admin + "</td></tr><tr><th>@Par4</th><td>" + show + "</td></tr><tr><th>@Leve</th><td>0</td></tr><tr><th>@Model</th><td>R4</td></tr>", page);
         }
     }
 }

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace WelviTia.Tests
@@ -7,12 +9,19 @@ namespace WelviTia.Tests
     public class SiteTests
     {
         [Fact]
-        public void AdminLogsInAndSeesTheMenu()
+        public void AdminLogsInToTheFramesOfMenuSellerPaneAndStatusBar()
         {
-            var site = SiteClient.LoginAs(TestSupport.Admin, TestSupport.AdminPassword);
-            Assert.EndsWith("/JT_MainLeft.aspx", site.Url.AbsolutePath);
+            var site = new SiteClient();
+            string frames = site.Login(TestSupport.Admin, TestSupport.AdminPassword);
+            Assert.EndsWith("/Default.aspx", site.Url.AbsolutePath);
+            Assert.Equal(new[] { "JT_MainLeft.aspx", "JT_SalerPanel.aspx", "JT_MainBtm.aspx" }, Regex.Matches(frames, "<frame name=\"[^\"]*\" src=\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.Contains("<frame name=\"main\" src=\"JT_SalerPanel.aspx\"", frames);
+            Assert.Equal(frames, site.Get(""));
+
             string menu = site.Get("JT_MainLeft.aspx");
-            Assert.Contains("<a href=\"JT_SystemInfo.aspx\">", menu);
+            Assert.Contains("<base target=\"main\" />", menu);
+            foreach (string link in new[] { "JT_ManagerPanel.aspx\">管理", "JT_SalerPanel.aspx\">售票", "JT_SystemInfo.aspx\">" })
+                Assert.Contains("<a href=\"" + link, menu);
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace WelviTia.UI
             FormsAuthentication.Initialize();
             FormsAuthenticationTicket ticket = new FormsAuthenticationTicket(1, operCode, DateTime.Now, DateTime.Now.AddMinutes(FormsAuthentication.Timeout.TotalMinutes), false, userData);
             Response.Cookies.Add(new HttpCookie(FormsAuthentication.FormsCookieName, FormsAuthentication.Encrypt(ticket)));
-            Response.Redirect("JT_MainLeft.aspx");
+            Response.Redirect("Default.aspx");
         }
     }
 }

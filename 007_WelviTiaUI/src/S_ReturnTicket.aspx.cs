@@ -108,7 +108,7 @@ namespace WelviTia.UI
                     flag = WelviTia.DAL.H_TicketBal.ReturnTicket(barcode, titlecode, row, cow, area, areaname, sixid, operCode, s);
                     if (flag)
                     {
-                        JsMsg.MsgBoxRedrect("退票申请操作成功!", "S_Return.aspx", this.Page);
+                        JsMsg.MsgBoxRedrect("退票申请操作成功!", "S_ReturnTicket.aspx", this.Page);
                         Bind();
                     }
                     else
