@@ -100,7 +100,7 @@ namespace WelviTia.Tests
         }
 
         [Fact]
-        public void StationsAreListedByTheOperatorsLevel()
+        public void StationsAndTheatresAreListedByTheOperatorsLevel()
         {
             TestSupport.Login(TestSupport.Admin);
             string company = TestSupport.Unique("C");
@@ -127,6 +127,18 @@ namespace WelviTia.Tests
 
             BLL.C_StatInfo.Delete(theirs);
             Assert.Equal(new[] { mine }, list(system));
+
+            // the theatres, as ThGetHandler and JT_SystemReturn list them
+            Func<string, List<string>> theatres = oper =>
+            {
+                TestSupport.Login(oper);
+                int pages = 0;
+                return new BLL.C_TheaterInfo().GetListByCurLevel(0, 300, ref pages, "").Select(a => a.ThCode).ToList();
+            };
+            Assert.Contains(other, theatres(system));
+            Assert.Equal(new[] { th }, theatres(admin));
+            Assert.Equal(new[] { th }, theatres(byCompany));
+            Assert.Empty(theatres(seller));
         }
 
         [Fact]
@@ -249,6 +261,61 @@ namespace WelviTia.Tests
             pages = 0;
             Assert.Empty(BLL.I_Customer.GetList(0, 30, ref pages, phone));
             Assert.False(WelviTia.DAL.I_Customer.Exists(customer.UserID));
+        }
+
+        [Fact]
+        public void CustomersAndAccountsAreUpdatedByTheirOwnKey()
+        {
+            TestSupport.Login(TestSupport.Admin);
+            string th = TestSupport.NewTheatre("");
+            string mark = TestSupport.Unique("cu");
+            for (int i = 1; i <= 3; i++)
+                BLL.I_Customer.Add(new Model.I_Customer { UserName = mark + i, UserPhone = mark, userno = "", ThCode = th, AddTime = DateTime.Now, InCount = 0, Souce = 0 });
+            int pages = 0;
+            var added = WelviTia.DAL.I_Customer.GetList(0, 10, ref pages, th, mark).OrderBy(a => a.UserID).ToList();
+
+            new WelviTia.DAL.I_Customer().Update(new Model.I_Customer { UserID = added[1].UserID, UserName = "改名", UserPhone = mark, userno = "", ThCode = th, AddTime = DateTime.Now, InCount = 0, Souce = 0 });
+            TestSupport.Login(TestSupport.Admin);
+            var customers = new WelviTia.DAL.I_Customer();
+            Assert.Equal(new[] { mark + 1, "改名", mark + 3 }, added.Select(a => customers.GetModel(a.UserID).UserName));
+
+            string first = TestSupport.Unique("u"), second = TestSupport.Unique("u");
+            foreach (string code in new[] { first, second })
+                WelviTia.DAL.I_UserInfo.Add(new Model.I_UserInfo { UserCode = code, UserName = "会员" + code, PassWord = "x", ThCode = th, Souce = 0, AddTime = DateTime.Now });
+            new WelviTia.DAL.I_UserInfo().Update(new Model.I_UserInfo { UserCode = second, UserName = "改名", PassWord = "y", ThCode = th, Souce = 0, AddTime = DateTime.Now });
+            TestSupport.Login(TestSupport.Admin);
+            var accounts = new WelviTia.DAL.I_UserInfo();
+            Assert.Equal(new[] { "会员" + first, "改名" }, new[] { accounts.GetModel(first, 0).UserName, accounts.GetModel(second, 0).UserName });
+        }
+
+        [Fact]
+        public void CardsAndBookingsAreFoundChangedAndDeletedByTheirOwnCode()
+        {
+            TestSupport.Login(TestSupport.Admin);
+            string th = TestSupport.NewTheatre("");
+            string first = TestSupport.Unique("K"), second = TestSupport.Unique("K");
+            foreach (string code in new[] { first, second })
+                WelviTia.DAL.D_KaInfo.Add(new Model.D_KaInfo { Kacode = code, ThCode = th, pusername = "持卡人", allamt = 100, note = "0", State = 1 });
+            var cards = new WelviTia.DAL.D_KaInfo();
+            Assert.True(WelviTia.DAL.D_KaInfo.Exists(second, th));
+            Assert.Equal(second, cards.GetModel(second, th).Kacode);
+            cards.Update(new Model.D_KaInfo { Kacode = second, ThCode = th, pusername = "持卡人", allamt = 50, note = "0", State = 1 });
+            TestSupport.Login(TestSupport.Admin);
+            cards = new WelviTia.DAL.D_KaInfo();
+            Assert.Equal(new decimal?[] { 100, 50 }, new[] { cards.GetModel(first, th).allamt, cards.GetModel(second, th).allamt });
+            cards.Delete(second, th);
+            TestSupport.Login(TestSupport.Admin);
+            Assert.Equal(new[] { true, false }, new[] { WelviTia.DAL.D_KaInfo.Exists(first, th), WelviTia.DAL.D_KaInfo.Exists(second, th) });
+
+            // two bookings of one day
+            string day = DateTime.Today.ToString("yyyy-MM-dd");
+            string one = TestSupport.Unique("B"), two = TestSupport.Unique("B");
+            foreach (string order in new[] { one, two })
+                WelviTia.DAL.H_BookInfo.Add(new Model.H_BookInfo { ordercode = order, orderdate = day, usertxt = "订票人" + order, ThCode = th });
+            Assert.Equal("订票人" + two, WelviTia.DAL.H_BookInfo.GetModel(two, day, 0).usertxt);
+            WelviTia.DAL.H_BookInfo.Delete(two, day);
+            TestSupport.Login(TestSupport.Admin);
+            Assert.Equal(new[] { true, false }, new[] { WelviTia.DAL.H_BookInfo.Exists(one, th), WelviTia.DAL.H_BookInfo.Exists(two, th) });
         }
 
         [Fact]

@@ -1,6 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Security.Principal;
 using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.Security;
 using Xunit;
 
 namespace WelviTia.Tests
@@ -22,6 +27,17 @@ namespace WelviTia.Tests
             Assert.Contains("<base target=\"main\" />", menu);
             foreach (string link in new[] { "JT_ManagerPanel.aspx\">管理", "JT_SalerPanel.aspx\">售票", "JT_SystemInfo.aspx\">" })
                 Assert.Contains("<a href=\"" + link, menu);
+        }
+
+        [Fact]
+        public void TicketUserDataReadsBackAsTheOperator()
+        {
+            // the Forms ticket's UserData as Login.aspx writes it: OperName,CurLevel,ZheKou,ThCode,ThName,SaleType,barcode
+            var context = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(new StringWriter()));
+            var ticket = new FormsAuthenticationTicket(1, TestSupport.Admin, DateTime.Now, DateTime.Now.AddHours(1), false, "管理员,0,10.0,1001,示例剧院,1,A0001");
+            context.User = new GenericPrincipal(new FormsIdentity(ticket), new string[0]);
+            var oper = BLL.D_OperInfo.GetRolesInUserData(context);
+            Assert.Equal(new[] { "管理员", "0", "10.0", "1001", "示例剧院", "1", "A0001" }, new[] { oper.OperName, oper.CurLevel, oper.ZheKou, oper.ThCode, oper.ThName, oper.SaleType, oper.barcode });
         }
 
         [Fact]

@@ -102,7 +102,7 @@ namespace WelviTia.BLL
                     list = WelviTia.DAL.C_TheaterInfo.GetList(page, len, ref pages, kw);
                     break;
                 case "3":
-                    list = WelviTia.DAL.C_TheaterInfo.GetLists(page, len, ref pages, oper.ThCode, kw);
+                    list = WelviTia.DAL.C_TheaterInfo.GetLists(page, len, ref pages, kw, oper.ThCode);
                     break;
                 default:
                     list = new List<WelviTia.Model.C_TheaterInfo>(0);
@@ -116,7 +116,8 @@ namespace WelviTia.BLL
         public List<WelviTia.Model.C_TheaterInfo> GetListByCurLevel(int page, int len, ref int pages, string kw)
         {
             WelviTia.Model.D_OperInfo oper = new D_OperInfo().Oper();
-            List<WelviTia.Model.C_TheaterInfo> list = WelviTia.DAL.C_TheaterInfo.GetList();
+            // Level 7 sees its company's theatres; the other levels as GetListByCurL gives them.
+            List<WelviTia.Model.C_TheaterInfo> list = oper.CurLevel.ToString() == "7" ? WelviTia.DAL.C_TheaterInfo.GetList(page, len, ref pages, kw, oper.CompanyCode) : GetListByCurL(page, len, ref pages, kw);
             return list;
         }
         #endregion  BasicMethod

@@ -44,7 +44,7 @@ namespace WelviTia.BLL
             //获取票据的UserData
             var userDatas = ticket.UserData.Split(',');
             WelviTia.Model.OperInfo model = new WelviTia.Model.OperInfo();
-            model.OperName = ticket.UserData;
+            model.OperName = userDatas[0];
             model.CurLevel = userDatas[1];
             model.ZheKou = userDatas[2];
             model.ThCode = userDatas[3];

@@ -95,16 +95,17 @@ namespace WelviTia.BLL
         public static List<string> GetRoleList(string OperCode)
         {
             string CacheKey = string.Format("{0}_{1}", "GetRoleList_Collect", OperCode);
-            List<string> list = new List<string>();
-            if (CacheHelp.IsNull(CacheKey))
+            List<string> list = (List<string>)CacheHelp.Get(CacheKey);
+            if (list == null)
             {
+                list = new List<string>();
                 foreach (WelviTia.Model.M_OperRight model in WelviTia.DAL.M_OperRight.GetRoleList(OperCode))
                 {
                     list.Add(model.BusiCode);
                 }
                 CacheHelp.Insert(CacheKey, list, 60d);
             }
-            return (List<string>)CacheHelp.Get(CacheKey);
+            return list;
         }
         #endregion  BasicMethod
     }

@@ -48,7 +48,7 @@ namespace WelviTia.BLL
         /// </summary>
         private List<string> GetBusiness()
         {
-            string UrlPath = this.Context.Request.RawUrl;
+            string UrlPath = this.Context.Request.Path;
             string CodeNote = string.Format("{0}{1}", UrlPath.ToString().Substring(1, UrlPath.IndexOf('.')), "aspx");
 
             return C_CodeNote.SelectCodeValue(CodeNote);

@@ -62,9 +62,9 @@ namespace WelviTia.DAL
             // becomes an empty literal.
             string safePath = (path ?? string.Empty).Replace("'", "''");
             int n = DbHelper.ExecuteSql(string.Format("backup database {0} to disk='{1}' WITH FORMAT", safeDb, safePath));
-            // Success depends on the row count DbHelper.ExecuteSql reports for a BACKUP statement,
-            // not on the backup file itself.
-            if (n > 0)
+            // A failed backup throws; a good one reports -1, the count ExecuteNonQuery gives for a
+            // statement such as BACKUP that changes no rows.
+            if (n != 0)
                 return true;
             return false;
         }

@@ -60,9 +60,8 @@ namespace WelviTia.DAL
         /// </summary>
         public static bool Exists(string Kacode, string ThCode)
         {
-            // Matches on either code, so a hit on Kacode alone or ThCode alone counts;
-            // SingleOrDefault throws if more than one row matches.
-            WelviTia.Model.D_KaInfo model = DbHelper.GetAccess.D_KaInfos.SingleOrDefault(a => a.Kacode == Kacode || a.ThCode == ThCode);
+            // The card of this code in this store: Kacode is the key, so at most one row matches.
+            WelviTia.Model.D_KaInfo model = DbHelper.GetAccess.D_KaInfos.SingleOrDefault(a => a.Kacode == Kacode && a.ThCode == ThCode);
             if (model != null)
                 return true;
             return false;
@@ -80,12 +79,9 @@ namespace WelviTia.DAL
         /// </summary>
         public void Update(WelviTia.Model.D_KaInfo model)
         {
-            // The first row matching either code is overwritten, which may not be the row whose
-            // Kacode equals model.Kacode; First throws when nothing matches.
-            WelviTia.Model.D_KaInfo m = DbHelper.GetAccess.D_KaInfos.First(a => a.Kacode == model.Kacode || a.ThCode == model.ThCode);
+            // The row of this card in this store is overwritten; First throws when there is none.
+            WelviTia.Model.D_KaInfo m = DbHelper.GetAccess.D_KaInfos.First(a => a.Kacode == model.Kacode && a.ThCode == model.ThCode);
             m.allamt = model.allamt;
-            // Key fields are copied too, so the matched row can take on the other code from the
-            // model.
             m.Kacode = model.Kacode;
             m.note = model.note;
             m.opercode = model.opercode;
@@ -106,9 +102,8 @@ namespace WelviTia.DAL
         /// </summary>
         public void Delete(string Kacode, string ThCode)
         {
-            // Deletes one row only, the first matching either code; First throws when nothing
-            // matches.
-            WelviTia.Model.D_KaInfo m = DbHelper.GetAccess.D_KaInfos.First(a => a.Kacode == Kacode || a.ThCode == ThCode);
+            // Deletes the row of this card in this store; First throws when there is none.
+            WelviTia.Model.D_KaInfo m = DbHelper.GetAccess.D_KaInfos.First(a => a.Kacode == Kacode && a.ThCode == ThCode);
             DbHelper.GetAccess.D_KaInfos.DeleteOnSubmit(m);
             DbHelper.GetAccess.SubmitChanges();
         }
@@ -117,7 +112,7 @@ namespace WelviTia.DAL
         /// </summary>
         public WelviTia.Model.D_KaInfo GetModel(string Kacode, string ThCode)
         {
-            return DbHelper.GetAccess.D_KaInfos.First(a => a.Kacode == Kacode || a.ThCode == ThCode);
+            return DbHelper.GetAccess.D_KaInfos.First(a => a.Kacode == Kacode && a.ThCode == ThCode);
         }
         /// <summary>
         /// 获取列表

@@ -59,11 +59,11 @@ namespace WelviTia.DAL
         /// </summary>
         public static List<WelviTia.Model.D_TitleInfo> GestListAll(string Thcode)
         {
-            // A title whose Begindate is null does not satisfy the comparison in SQL, so it is
-            // left out.
+            // A title that has not ended yet; one whose EndDate is null does not satisfy the
+            // comparison in SQL, so it is left out.
             var i = from a in DbHelper.GetAccess.D_TitleInfos
                     where a.ThCode == Thcode 
-                    && a.Begindate.Value>=DateTime.Now
+                    && a.EndDate.Value>=DateTime.Now
                     orderby a.ThCode descending
                     select a;
             return i.ToList();
@@ -185,7 +185,7 @@ namespace WelviTia.DAL
 
             var lists = from a in DbHelper.GetAccess.D_TitleInfos
                         where a.Stitlename.Contains(kw) || a.Stitlesort.Contains(kw) || a.ThCode.Contains(kw) || a.StitleCode.Contains(kw)
-                        orderby a.ThCode descending
+                        orderby a.ThCode descending, a.id descending
                         select a;
             // The count query only runs when pages is 0; a caller that passes back the pages value
             // from the first call skips the count on later pages.
@@ -210,7 +210,7 @@ namespace WelviTia.DAL
             var lists = from a in DbHelper.GetAccess.D_TitleInfos
                         where a.ThCode == ThCode
                         && (a.Stitlename.Contains(kw) || a.Stitlesort.Contains(kw) || a.ThCode.Contains(kw) || a.StitleCode.Contains(kw))
-                        orderby a.ThCode descending
+                        orderby a.ThCode descending, a.id descending
                         select a;
             if (pages == 0)
             {
@@ -234,7 +234,7 @@ namespace WelviTia.DAL
             var lists = from a in DbHelper.GetAccess.D_TitleInfos
                         where y.Contains(a.ThCode)
                         && (a.Stitlename.Contains(kw) || a.Stitlesort.Contains(kw) || a.ThCode.Contains(kw) || a.StitleCode.Contains(kw))
-                        orderby a.ThCode descending
+                        orderby a.ThCode descending, a.id descending
                         select a;
             if (pages == 0)
             {

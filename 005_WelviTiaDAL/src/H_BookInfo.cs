@@ -76,7 +76,7 @@ namespace WelviTia.DAL
         {
             var q = from a in DbHelper.GetAccess.H_BookInfos
                     where a.ordercode == ordercode
-                    || a.orderdate == orderdate
+                    && a.orderdate == orderdate
                     select a;
             // First throws InvalidOperationException when no row matches, so nothing is deleted in
             // that case.
@@ -104,7 +104,7 @@ namespace WelviTia.DAL
         {
             var q = from a in DbHelper.GetAccess.H_BookInfos
                     where a.ordercode == ordercode
-                    || a.orderdate == orderdate
+                    && a.orderdate == orderdate
                     select a;
             var M = q.First();
             return M;

@@ -45,10 +45,8 @@ namespace WelviTia.DAL
         ///客户资料
         public void Update(WelviTia.Model.I_Customer model)
         {     
-            // Matches on ThCode or UserID, so when several rows share the ThCode the first one
-            // found is overwritten, possibly not the row with this UserID. First throws if neither
-            // matches.
-            var obj = DbHelper.GetAccess.I_Customers.First(a => (a.ThCode == model.ThCode) || (a.UserID == model.UserID));
+            // The customer of this UserID in this ThCode is overwritten; First throws if there is none.
+            var obj = DbHelper.GetAccess.I_Customers.First(a => (a.ThCode == model.ThCode) && (a.UserID == model.UserID));
             obj.AddTime = model.AddTime;
             obj.City = model.City;
             obj.EMail = model.EMail;
@@ -113,7 +111,7 @@ namespace WelviTia.DAL
         public static List<WelviTia.Model.I_Customer> GetList(int page,int len,ref int pages,string kew)
         {
             // A row matches when the keyword appears in userno, UserPhone or UserName.
-            var  value = DbHelper.GetAccess.I_Customers.Where(a => a.userno.Contains(kew) || a.UserPhone.Contains(kew) || a.UserName.Contains(kew)).OrderByDescending(a => a.ThCode);
+            var  value = DbHelper.GetAccess.I_Customers.Where(a => a.userno.Contains(kew) || a.UserPhone.Contains(kew) || a.UserName.Contains(kew)).OrderByDescending(a => a.ThCode).ThenByDescending(a => a.UserID);
             // The count query runs only when the caller passes pages as 0; any other value is
             // returned unchanged, so later calls can skip the count by passing the earlier result
             // back.
@@ -126,8 +124,8 @@ namespace WelviTia.DAL
                 pages = Math.DivRem(total, len, out remainder);
                 if (remainder != 0) pages += 1;
             }
-            // Page is zero-based: page 2 with len 10 skips 20 rows. The order is by ThCode only,
-            // so rows sharing a ThCode have no fixed order between pages.
+            // Page is zero-based: page 2 with len 10 skips 20 rows. Rows sharing a ThCode follow
+            // UserID, so pages keep a fixed order.
             return value.Skip(page * len).Take(len).ToList();
         }
 
@@ -135,7 +133,7 @@ namespace WelviTia.DAL
         public static List<WelviTia.Model.I_Customer> GetList(int page, int len, ref int pages,string ThCode, string kew)
         {
             // Same paging as the keyword list, limited to rows whose ThCode equals the given code.
-            var value = DbHelper.GetAccess.I_Customers.Where(a=>a.ThCode==ThCode && (a.userno.Contains(kew) || a.UserPhone.Contains(kew) || a.UserName.Contains(kew))).OrderByDescending(a => a.ThCode);
+            var value = DbHelper.GetAccess.I_Customers.Where(a=>a.ThCode==ThCode && (a.userno.Contains(kew) || a.UserPhone.Contains(kew) || a.UserName.Contains(kew))).OrderByDescending(a => a.ThCode).ThenByDescending(a => a.UserID);
 
             if (pages == 0)
             {

@@ -81,7 +81,7 @@ namespace WelviTia.DAL
         /// </summary>
         public static System.Collections.Generic.List<Model.I_Requirement> GetList(int page,int len,ref int pages)
         {
-            var q = DbHelper.GetAccess.I_Requirements.OrderByDescending(a => a.ThCode);
+            var q = DbHelper.GetAccess.I_Requirements.OrderByDescending(a => a.ThCode).ThenByDescending(a => a.RequirementID);
             // The total is counted only when the caller passes 0; any other value is taken as
             // already known and left unchanged.
             if (pages == 0)
@@ -101,9 +101,8 @@ namespace WelviTia.DAL
         /// </summary>
         public static System.Collections.Generic.List<Model.I_Requirement> GetList(int page, int len, ref int pages,string ThCode)
         {
-            // Filtering on one vehicle code makes the descending sort on that code leave row order
-            // unspecified.
-            var q = DbHelper.GetAccess.I_Requirements.Where(a => a.ThCode == ThCode).OrderByDescending(a => a.ThCode);
+            // Rows of the one ThCode follow RequirementID, so pages keep a fixed order.
+            var q = DbHelper.GetAccess.I_Requirements.Where(a => a.ThCode == ThCode).OrderByDescending(a => a.ThCode).ThenByDescending(a => a.RequirementID);
             if (pages == 0)
             {
                 int page1 = q.Count();

@@ -40,9 +40,8 @@ namespace WelviTia.DAL
         /// </summary>
         public void Update(WelviTia.Model.I_UserInfo model)
         {
-            // This matches on ThCode or UserCode, so another account that shares the ThCode can be
-            // the one overwritten. First throws if neither matches.
-            var models = DbHelper.GetAccess.I_UserInfos.First(a => a.ThCode == model.ThCode || a.UserCode == model.UserCode);
+            // The account of this UserCode in this ThCode is overwritten; First throws if there is none.
+            var models = DbHelper.GetAccess.I_UserInfos.First(a => a.ThCode == model.ThCode && a.UserCode == model.UserCode);
             models.Address = model.Address;
             models.AddTime = model.AddTime;
             models.City = model.City;
@@ -53,8 +52,6 @@ namespace WelviTia.DAL
             models.Sex = model.Sex;
             models.Souce = model.Souce;
             models.Tel = model.Tel;
-            // The key fields are copied as well, so if the match was made on ThCode, the row's
-            // UserCode changes to the incoming one.
             models.ThCode = model.ThCode;
             models.UserCode = model.UserCode;
             models.UserName = model.UserName;

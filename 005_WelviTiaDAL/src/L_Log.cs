@@ -40,9 +40,8 @@ namespace WelviTia.DAL
         /// </summary>
         public static List<WelviTia.Model.L_Log> GetList(int page, int len, ref int pages)
         {
-            // Ordered by ThCode, not ID, so logs sharing a ThCode have no fixed order between
-            // pages.
-            IOrderedQueryable<WelviTia.Model.L_Log> m1 = DbHelper.GetAccess.L_Logs.OrderByDescending(a => a.ThCode);
+            // Ordered by ThCode, then ID, so pages keep a fixed order.
+            IOrderedQueryable<WelviTia.Model.L_Log> m1 = DbHelper.GetAccess.L_Logs.OrderByDescending(a => a.ThCode).ThenByDescending(a => a.ID);
             if (pages == 0)
             {
                 int count = m1.Count();
@@ -60,9 +59,8 @@ namespace WelviTia.DAL
         /// </summary>
         public static List<WelviTia.Model.L_Log> GetList(int page, int len, ref int pages,string ThCode)
         {
-            // The filter leaves a single ThCode value, so the ordering does not fix row order and
-            // pages may overlap or skip rows.
-            IOrderedQueryable<WelviTia.Model.L_Log> m1 = DbHelper.GetAccess.L_Logs.Where(a=>a.ThCode==ThCode).OrderByDescending(a => a.ThCode);
+            // Rows of the one ThCode follow ID, so pages keep a fixed order.
+            IOrderedQueryable<WelviTia.Model.L_Log> m1 = DbHelper.GetAccess.L_Logs.Where(a=>a.ThCode==ThCode).OrderByDescending(a => a.ThCode).ThenByDescending(a => a.ID);
             if (pages == 0)
             {
                 int count = m1.Count();

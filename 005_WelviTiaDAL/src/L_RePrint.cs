@@ -50,10 +50,9 @@ namespace WelviTia.DAL
         public static List<WelviTia.Model.L_RePrint> GetList(int page, int len, ref int pages)
         {
 
-            // Sorting by ThCode alone leaves rows of the same theatre in no fixed order, so pages
-            // may overlap between calls.
+            // Sorted by ThCode, then id, so pages keep a fixed order.
             var L_RePrints = from a in DbHelper.GetAccess.L_RePrints
-                             orderby a.ThCode descending //倒序排列
+                             orderby a.ThCode descending, a.id descending //倒序排列
                              select a;
             if (pages == 0)
             {
@@ -66,14 +65,14 @@ namespace WelviTia.DAL
         }
 
         /// <summary>
-        /// Filtered by one theatre, the ThCode sort does not order rows within the result.
+        /// Filtered by one theatre; rows follow id, so pages keep a fixed order.
         /// </summary>
         public static List<WelviTia.Model.L_RePrint> GetList(int page, int len, ref int pages,string ThCode)
         {
 
             var L_RePrints = from a in DbHelper.GetAccess.L_RePrints
                              where a.ThCode==ThCode
-                             orderby a.ThCode descending //倒序排列
+                             orderby a.ThCode descending, a.id descending //倒序排列
                              select a;
             if (pages == 0)
             {
