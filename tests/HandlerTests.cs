@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WelviTia.Tests
 {
-    /// <summary>A show of the admin's theatre on sale: a 4 x 3 seat area drawn through the seat-drawing handlers
+    /// <summary>A show of the admin's theatre (or of the given one) on sale: a 4 x 3 seat area drawn through the seat-drawing handlers
     /// (seats 1-8 成人票 100, 9-11 儿童票 50, seat 12 hidden), a title in it and the title's seats (P_TitleSeat).</summary>
     public class SaleShow
     {
@@ -14,10 +14,14 @@ namespace WelviTia.Tests
         public readonly string AreaCode;
         public readonly string TitleCode;
 
-        public SaleShow()
+        public SaleShow() : this(null)
+        {
+        }
+
+        internal SaleShow(string thCode)
         {
             TestSupport.Login(TestSupport.Admin);
-            ThCode = new BLL.D_OperInfo().GetModel(TestSupport.Admin).ThCode;
+            ThCode = thCode ?? new BLL.D_OperInfo().GetModel(TestSupport.Admin).ThCode;
             var site = SiteClient.LoginAs(TestSupport.Admin, TestSupport.AdminPassword);
             AreaCode = HandlerTests.DrawArea(site, ThCode);
             TitleCode = TestSupport.Unique("HT");
@@ -76,9 +80,10 @@ namespace WelviTia.Tests
                 + "&AreaCode=" + show.AreaCode + "&Msg=");
         }
 
-        private string Book(string handler, string seats, string userName, string userTel)
+        private string Book(string handler, string seats, string userName, string userTel, SaleShow on = null)
         {
-            return site.Get(handler + "?ThCode=" + show.ThCode + "&SubCode=" + show.AreaCode + "&TitleCode=" + show.TitleCode + "&SeatList=" + Q(seats)
+            on = on ?? show;
+            return site.Get(handler + "?ThCode=" + on.ThCode + "&SubCode=" + on.AreaCode + "&TitleCode=" + on.TitleCode + "&SeatList=" + Q(seats)
                 + "&UserTxt=" + Q(userName) + "&UserTel=" + Q(userTel) + "&UserAddress=" + Q("地址") + "&UserUnit=" + Q("单位"));
         }
 
@@ -128,6 +133,11 @@ namespace WelviTia.Tests
         {
             Assert.Contains("\"StitleCode\":\"" + show.TitleCode + "\"", site.Get("TitleHandler.ashx"));
             Assert.Contains("\"StitleCode\":\"" + show.TitleCode + "\"", site.Get("TitleAllHandler.ashx"));
+            // a show that has begun and not yet ended is listed too
+            TestSupport.Login(TestSupport.Admin);
+            string running = TestSupport.Unique("HR");
+            BLL.D_TitleInfo.Add(new Model.D_TitleInfo { StitleCode = running, Stitlename = "在演", ThCode = show.ThCode, Begindate = DateTime.Now.AddDays(-1), EndDate = DateTime.Now.AddDays(7), note = "0", IsWeb = 0 });
+            Assert.Contains("\"StitleCode\":\"" + running + "\"", site.Get("TitleAllHandler.ashx"));
             string range = site.Get("TitleAllByHandler.ashx?Btime=" + DateTime.Now.AddYears(79).ToString("yyyy-MM-dd") + "&Etime=" + DateTime.Now.AddYears(81).ToString("yyyy-MM-dd"));
             Assert.Contains("\"StitleCode\":\"" + show.TitleCode + "\"", range);
             Assert.DoesNotContain("\"StitleCode\":\"" + show.TitleCode + "\"",
@@ -151,7 +161,7 @@ namespace WelviTia.Tests
         public void SeatMapMarksSoldReservedAndBookedSeats()
         {
             Assert.StartsWith("select top 1", Sell("G8|", "散客", "139"));
-            Assert.Equal("预留成功！", Book("TicketBookHandler.ashx", "G9|", "留座人", "13800000009"));
+            Assert.Equal("预留成功！", Book("TicketBookHandler.ashx", "G9|", "留座\"人", "13800000009"));
             Assert.Equal("预订成功！", Book("TicketOrderHandler.ashx", "G10|", "订座人", "13800000010"));
             site.Cookies.Add(new Uri(TestSupport.BaseUrl), new Cookie("SeatCode", "G1%7CG2%7C"));
 
@@ -163,7 +173,8 @@ namespace WelviTia.Tests
             Assert.Contains("未 售", Seat(map, "G11"));
             Assert.Contains("已 售", Seat(map, "G8"));
             Assert.Contains("预 留", Seat(map, "G9"));
-            Assert.Contains("姓名：留座人<br>电话：13800000009", Seat(map, "G9"));
+            // the customer's name is text of the tooltip: its quote ends neither the script string nor the attribute
+            Assert.Contains("姓名：留座&quot;人<br>电话：13800000009", Seat(map, "G9"));
             Assert.Contains("预 定", Seat(map, "G10"));
             Assert.Contains("姓名：订座人<br>电话：13800000010", Seat(map, "G10"));
             Assert.Contains("2排1号", Seat(map, "G5"));
@@ -189,6 +200,8 @@ namespace WelviTia.Tests
 
             Assert.Equal(tao + ",2", site.Get("TaoCheckHandler.ashx?TitleCode=" + show.TitleCode + "&NameList=" + Q("成人票|儿童票|成人票|儿童票|")));
             Assert.Equal("false", site.Get("TaoCheckHandler.ashx?TitleCode=" + show.TitleCode + "&NameList=" + Q("成人票|")));
+            // each type comes in whole bundles, but not as many of each
+            Assert.Equal("false", site.Get("TaoCheckHandler.ashx?TitleCode=" + show.TitleCode + "&NameList=" + Q("成人票|成人票|儿童票|儿童票|儿童票|儿童票|")));
             Assert.Equal("false", site.Get("TaoCheckHandler.ashx?TitleCode=" + show.TitleCode + "x&NameList=" + Q("成人票|儿童票|")));
         }
 
@@ -226,6 +239,11 @@ namespace WelviTia.Tests
             Assert.Equal("预留失败！", Book("TicketBookHandler.ashx", "G3|", "预留人", "13700000003"));
             Assert.Equal("预订成功！", Book("TicketOrderHandler.ashx", "G4|", "预订人", "13700000004"));
             Assert.Equal("预订失败！", Book("TicketOrderHandler.ashx", "G4|", "预订人", "13700000004"));
+            // a list fails when any seat of it is taken, though its last seat is free
+            var fresh = new SaleShow();
+            Assert.Equal("预留成功！", Book("TicketBookHandler.ashx", "G1|", "预留人", "13700000001", fresh));
+            Assert.Equal("预留失败！", Book("TicketBookHandler.ashx", "G1|G2|", "预留人", "13700000001", fresh));
+            Assert.Equal("预订失败！", Book("TicketOrderHandler.ashx", "G1|G3|", "预订人", "13700000001", fresh));
 
             string order = Regex.Match(Seat(SeatMap(), "G4"), "订单号：(\\d+)").Groups[1].Value;
             Assert.NotEqual("", order);

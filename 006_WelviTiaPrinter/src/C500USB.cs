@@ -84,13 +84,13 @@ namespace WelviTia.Printer
         public static extern byte RC500USB_clr_control_bit();
 
         [DllImport("RC500USB.dll")]
-        public static extern byte RC500USB_read_E2(byte addr, byte length, byte data);
+        public static extern byte RC500USB_read_E2(byte addr, byte length, byte[] data);
 
         [DllImport("RC500USB.dll")]
         public static extern byte RC500USB_write_E2(byte addr, byte length, byte data);
 
         [DllImport("RC500USB.dll")]
-        public static extern byte RC500USB_authshc1102(byte keyblock, ref byte[] key);
+        public static extern byte RC500USB_authshc1102(byte keyblock, byte[] key);
 
         [DllImport("RC500USB.dll")]
         public static extern byte RC500USB_readshc1102(byte block, byte[] data);
@@ -148,14 +148,14 @@ namespace WelviTia.Printer
 
         /// <summary>
         /// Spaces are removed before parsing, e.g. "0A 1B" gives {0x0A, 0x1B}. An odd-length input
-        /// is padded with a space, so its last pair is a digit followed by a space.
+        /// gets a leading zero, e.g. "A1B" gives {0x0A, 0x1B}.
         /// </summary>
         public static byte[] strToToHexByte(string hexString)
         {
             hexString = hexString.Replace(" ", "");
             if ((hexString.Length % 2) != 0)
             {
-                hexString = hexString + " ";
+                hexString = "0" + hexString;
             }
             byte[] buffer = new byte[hexString.Length / 2];
             for (int i = 0; i < buffer.Length; i++)

@@ -12,6 +12,12 @@ namespace WelviTia.Printer
     public class Print
     {
         /// <summary>
+        /// Held while a sale reads, adds to and writes back the day's invoice file and takes the next
+        /// invoice number, so that two sales at once do not lose each other's records.
+        /// </summary>
+        public static readonly object TaxFileLock = new object();
+
+        /// <summary>
         /// Doubling single quotes keeps each value inside its quoted SQL literal. Null stays null,
         /// and string.Format renders null as an empty string.
         /// </summary>
@@ -88,9 +94,10 @@ namespace WelviTia.Printer
         {
             WelviTia.BLL.D_OperInfo Oper = new WelviTia.BLL.D_OperInfo();
             WelviTia.BLL.D_Tax Tax = new WelviTia.BLL.D_Tax();
-            WelviTia.Model.D_Tax Tax_Model = Tax.GetModel(Oper.Oper().ThCode);
-            try
+            // An error (no schema, no folder, a key already in the day's file) reaches the caller.
+            lock (TaxFileLock)
             {
+                WelviTia.Model.D_Tax Tax_Model = Tax.GetModel(Oper.Oper().ThCode);
                 // An empty issuer name is written as "无", and the same value fills Skr below.
                 if (string.IsNullOrEmpty(kpr)) kpr = "无";
                 //生成文件
@@ -164,9 +171,6 @@ namespace WelviTia.Printer
                 sbBit.Append(DS.GetXml());
 
                 System.IO.File.WriteAllText(filename, sbBit.ToString(), System.Text.Encoding.GetEncoding("GBK"));
-            }
-            catch
-            {
             }
         }
 

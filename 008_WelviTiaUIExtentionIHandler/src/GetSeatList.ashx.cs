@@ -90,10 +90,10 @@ namespace WelviTia.UI.Extention.IHandler
                             case "1": mark = "<strong>状 态：</strong>已 售"; break;
                             case "3":
                                 WelviTia.Model.H_BookInfo modelbookinfo = bllbookInfo.GetModel(item.Ordercode, item.ThCode);
-                                mark = "<strong>状 态：</strong>预 留 <hr/><font color=#780795>姓名：" + modelbookinfo.usertxt + "<br>电话：" + modelbookinfo.Usertel + "<br>订单号：" + modelbookinfo.ordercode + "</font>"; break;
+                                mark = "<strong>状 态：</strong>预 留 <hr/><font color=#780795>姓名：" + TipText(modelbookinfo.usertxt) + "<br>电话：" + TipText(modelbookinfo.Usertel) + "<br>订单号：" + TipText(modelbookinfo.ordercode) + "</font>"; break;
                             case "4":
                                 WelviTia.Model.H_OrderBal modelorderbal = bllorderbal.GetModelbySixid(item.ThCode,item.AreaCode, item.TitleCode, item.Sixid, item.Ordercode);
-                                mark = "<strong>状 态：</strong>预 定 <hr/><font color=green>姓名：" + modelorderbal.usertxt + "<br>电话：" + modelorderbal.usertel + "<br>订单号：" + modelorderbal.ordercode + "</font>"; break;
+                                mark = "<strong>状 态：</strong>预 定 <hr/><font color=green>姓名：" + TipText(modelorderbal.usertxt) + "<br>电话：" + TipText(modelorderbal.usertel) + "<br>订单号：" + TipText(modelorderbal.ordercode) + "</font>"; break;
                             default: mark = "<strong>状 态：</strong>未 售"; break;
                         }
 
@@ -123,6 +123,15 @@ namespace WelviTia.UI.Extention.IHandler
 
             Response.Write(sb.ToString());
             Response.End();
+        }
+
+        /// <summary>
+        /// A customer's value as text of the tooltip: HTML-encoded for the tooltip's markup, then escaped
+        /// for the script string inside the onmouseover attribute.
+        /// </summary>
+        private static string TipText(string value)
+        {
+            return HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(value));
         }
     }
 }

@@ -62,7 +62,8 @@ namespace WelviTia.UI.Extention.IHandler
                     Response.End();
                 }
                 
-                if (markState)
+                // The barcodes reprinted before a failure are printed.
+                if (sb.Length > 0)
                 {
                     Response.Write(sb.ToString().TrimEnd('|'));
                 }

@@ -88,7 +88,11 @@ namespace WelviTia.UI.Extention.IHandler
                 WelviTia.BLL.D_Tax bllTax = new WelviTia.BLL.D_Tax();
                 WelviTia.Model.D_Tax modeltax = bllTax.GetModel(THCode);
                 if (modeltax.fpsy.Equals(modeltax.fpsz))
+                {
                     Response.Write("1");
+                    Response.End();
+                    return;
+                }
                 else
                     fpCode = modeltax.fpsy;
             }

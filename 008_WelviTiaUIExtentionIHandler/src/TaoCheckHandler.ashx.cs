@@ -74,9 +74,10 @@ namespace WelviTia.UI.Extention.IHandler
                                 if (dicPortf.ContainsKey(pair.Key))
                                 {
                                     test = dicPortf[pair.Key];//套票中该票类数量
-                                    count = pair.Value / test;
-                                    if (pair.Value % test == 0)
+                                    // every ticket type must make the same number of bundles
+                                    if (pair.Value % test == 0 && (duishu == 0 || pair.Value / test == count))
                                         duishu++;
+                                    count = pair.Value / test;
                                 }
 
                             }

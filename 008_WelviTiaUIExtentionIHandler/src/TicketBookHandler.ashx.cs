@@ -47,7 +47,8 @@ namespace WelviTia.UI.Extention.IHandler
             string OperCode = modelOper.OperCode; ;
             string userip = System.Web.HttpContext.Current.Request.UserHostAddress;
 
-            bool markState = false;
+            // Success only when every seat of the list is taken.
+            bool markState = li.Length - 1 > 0;
 
             if (li.Length - 1 > 0)
             {
@@ -71,7 +72,7 @@ namespace WelviTia.UI.Extention.IHandler
                     SaleParm.UserTel = UserTel;
                     SaleParm.Zhekou = "10.0";
 
-                    markState = WelviTia.BLL.H_OrderBal.OrderBookTicket(SaleParm, OperCode, userip, codelist[j], OrderCode, "", OrderCode, "预留");
+                    markState = WelviTia.BLL.H_OrderBal.OrderBookTicket(SaleParm, OperCode, userip, codelist[j], OrderCode, "", OrderCode, "预留") && markState;
 
                 }
             }

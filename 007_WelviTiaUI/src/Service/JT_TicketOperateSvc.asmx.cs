@@ -124,8 +124,8 @@ namespace WelviTia.UI.Service
 
                 foreach (var item in listOrder)
                 {
-                    SumAmt += SumAmt;
-                    SumCount += SumCount;
+                    SumAmt += item.SaleAmt ?? 0;
+                    SumCount++;
                     UserName = item.usertxt;
                 }
                 //生成发票信息
@@ -199,17 +199,18 @@ namespace WelviTia.UI.Service
         {
             WelviTia.BLL.D_Tax bllTax = new WelviTia.BLL.D_Tax();
             WelviTia.BLL.D_OperInfo bllOper = new WelviTia.BLL.D_OperInfo();
-            WelviTia.Model.D_Tax dTax = bllTax.GetModel(bllOper.Oper().ThCode);
-            try
+            // The same day's file as Print.BuildTaxU writes for the handlers, under the same lock; an error reaches the caller.
+            lock (Print.TaxFileLock)
             {
+                WelviTia.Model.D_Tax dTax = bllTax.GetModel(bllOper.Oper().ThCode);
                 if (string.IsNullOrEmpty(kpr))
                     kpr = "无";
                 string filename = string.Format("{0}{1}{2}{3}", DateTime.Now.ToString("yyyyMMdd"), "U", dTax.swbh, ".xml");
-                string filepath = HttpContext.Current.Server.MapPath("XmlFile\\" + filename);
+                string filepath = HttpContext.Current.Server.MapPath("~/XmlFile/" + filename);
                 StringBuilder sb = new StringBuilder();
                 DataSet ds = new DataSet();
                 //String Schema
-                ds.ReadXmlSchema(HttpContext.Current.Server.MapPath("App_Data\\InvoiceUseInfo.xsd"));
+                ds.ReadXmlSchema(HttpContext.Current.Server.MapPath("~/App_Data/InvoiceUseInfo.xsd"));
                 if (File.Exists(filepath))
                     ds.ReadXml(filepath);
 
@@ -279,9 +280,8 @@ namespace WelviTia.UI.Service
 
                 sb.Append("<?xml version=\"1.0\"  encoding=\"GBK\" standalone=\"yes\"?>");
                 sb.Append(ds.GetXml());
-                File.WriteAllText(filepath, sb.ToString(), Encoding.Default);
+                File.WriteAllText(filepath, sb.ToString(), Encoding.GetEncoding("GBK"));
             }
-            catch { }
         }
 
         #endregion
