@@ -88,6 +88,8 @@ namespace WelviTia.Tests
                 page = site.Get(list + "?page=1&KeyWord=" + key);
                 Assert.Contains("var page=1;var pages=1;", page);
                 Assert.DoesNotContain("<td>" + key, page);
+                // a page number without a keyword lists all
+                Assert.Contains("var page=0;", site.Get(list + "?page=0"));
             }
         }
 
@@ -96,7 +98,8 @@ namespace WelviTia.Tests
         {
             var site = SiteClient.LoginAs(TestSupport.Admin, TestSupport.AdminPassword);
             string show = TestSupport.Unique("S");
-            string path = "JT_SaleZC.aspx?TitleCode=" + show + "&Title=%E6%BC%94%E5%87%BA&ThCode=1001";
+            // the link names another theatre: the bundle is still the operator's own theatre's (1001)
+            string path = "JT_SaleZC.aspx?TitleCode=" + show + "&Title=%E6%BC%94%E5%87%BA&ThCode=1002";
             string page = site.Get(path);
             Assert.Contains("套票设置：<span id=\"Label1\">演出</span>", page);
             string name = TestSupport.Unique("套票");
@@ -108,6 +111,7 @@ namespace WelviTia.Tests
 
             TestSupport.Login(TestSupport.Admin);
             var bundle = DAL.D_TaoTab.GetList(show, "1001").Single();
+            Assert.Empty(DAL.D_TaoTab.GetList(show, "1002"));
             Assert.Equal(new object[] { name, 250m, "成人|儿童", 1 }, new object[] { bundle.TaoName, bundle.TaoPrice, bundle.TaoPortfolio, bundle.status });
             Assert.Equal(DAL.D_TaoTab.GetIndex(), Value(page, "TextBox1"));
         }
@@ -171,15 +175,17 @@ namespace WelviTia.Tests
             page = site.Get("JT_CardLoss.aspx");
             page = site.PostBack("JT_CardLoss.aspx", page, new Dictionary<string, string>
             {
-                { "t4", "ID" + card }, { "t1", card }, { "t2", "" }, { "t3", "" }, { "RadioButtonList1", "否" }, { "Button2", "查询" }
+                { "t4", "" }, { "t1", card }, { "t2", "" }, { "t3", "" }, { "RadioButtonList1", "否" }, { "Button2", "查询" }
             });
-            Assert.Equal(new[] { "李四", "139", "150", "正常" }, new[] { Value(page, "t2"), Value(page, "t3"), Inner(page, "Label2"), Inner(page, "Label1") });
+            Assert.Equal(new[] { "李四", "139", "ID" + card, "150", "正常" }, new[] { Value(page, "t2"), Value(page, "t3"), Value(page, "t4"), Inner(page, "Label2"), Inner(page, "Label1") });
             page = site.PostBack("JT_CardLoss.aspx", page, new Dictionary<string, string> { { "RadioButtonList1", "是" }, { "Button1", "挂失" } });
             Assert.Contains("alert('挂失成功！')", page);
 
             page = site.Get("JT_CardPaySelect.aspx");
             var rows = Regex.Matches(page, "<td>" + card + "</td><td>([^<]*)</td><td>([^<]*)</td><td>" + oper + "</td>").Cast<Match>();
             Assert.Equal(new[] { "充值 50.00", "挂失 150.00", "登记 100.00" }, rows.Select(m => m.Groups[1].Value + " " + m.Groups[2].Value).OrderBy(a => a));
+            page = site.PostBack("JT_CardPaySelect.aspx", page, new Dictionary<string, string> { { "t1", "2000-01-01" }, { "t2", "2000-01-31" }, { "Button1", "查询" } });
+            Assert.DoesNotContain("<td>" + card + "</td>", page);
         }
 
         [Fact]

@@ -99,9 +99,10 @@ namespace WelviTia.Tests
             TestSupport.Login(TestSupport.Admin);
             string tao = DAL.D_TaoTab.GetIndex();
             DAL.D_TaoTab.Add(new Model.D_TaoTab { concertcode = show, status = 1, TaoCode = tao, TaoName = "双人套票", TaoPortfolio = "甲票|甲票", TaoPrice = 150m, ThCode = Th });
-            page = site.Get("S_CheckList.aspx?thCode=" + Th + "&titlecode=" + show + "&subcode=" + area + "&flag=1&TaoCode=" + tao + "&TaoCount=1");
+            page = site.Get("S_CheckList.aspx?thCode=" + Th + "&titlecode=" + show + "&subcode=" + area + "&flag=1&TaoCode=" + tao + "&TaoCount=" + Uri.EscapeDataString("1\"2"));
             Assert.Contains("<span >双人套票</span>", page);
             Assert.Contains("<span >150.00</span>", page);
+            Assert.Contains("<span >&nbsp;1&quot;2</span>", page);
         }
 
         [Fact]
@@ -110,29 +111,32 @@ namespace WelviTia.Tests
             string show = Show();
             string tel = TestSupport.Unique("T");
             var site = SiteClient.LoginAs(TestSupport.Admin, TestSupport.AdminPassword);
-            foreach (string seat in new[] { "1", "2" })
+            foreach (string seat in new[] { "1", "2", "12" })
                 Assert.Equal("预订成功！", site.Get("TicketOrderHandler.ashx?ThCode=" + Th + "&SubCode=" + area + "&TitleCode=" + show + "&SeatList=G" + seat + "%7C&UserTxt=" + Uri.EscapeDataString("张三") + "&UserTel=" + tel + "&UserAddress=&UserUnit="));
             Assert.Equal("4", SeatState(show, "1"));
 
             string page = site.Get("S_OrderTicket.aspx");
             page = site.PostBack("S_OrderTicket.aspx", page, Fields("TextBox3", tel, "DropDownList1", show, "BtnSelect", "查询"));
             var orders = Regex.Matches(page, "<td>(\\d{17})</td><td>张三</td><td>" + tel + "</td>").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
-            Assert.Equal(2, orders.Count);
+            Assert.Equal(3, orders.Count);
 
-            // Collect the first order: its tickets are sold and their print SQL goes to sqltxt.
-            page = site.PostBack("S_OrderTicket.aspx", page, Fields("TextBox3", tel, "DropDownList1", show, ControlInRow(page, orders[0], "CheckBox1"), "on", "Button2", "取票"));
+            // Collect the first two orders at once: their tickets are sold and their print SQL goes to sqltxt.
+            page = site.PostBack("S_OrderTicket.aspx", page, Fields("TextBox3", tel, "DropDownList1", show, ControlInRow(page, orders[0], "CheckBox1"), "on",
+                ControlInRow(page, orders[1], "CheckBox1"), "on", "Button2", "取票"));
             Assert.Contains("操作成功！", page);
             string sqltxt = WebUtility.HtmlDecode(Regex.Match(page, "<input[^>]*id=\"sqltxt\"[^>]*value=\"([^\"]*)\"").Groups[1].Value);
             Assert.Contains("where Flag like '" + orders[0] + "' and  TitleCode like '" + show + "' and ThCode like '" + Th + "'", sqltxt);
-            Assert.Single(Regex.Matches(sqltxt, "barCode ='"));
+            Assert.Contains("where Flag like '" + orders[1] + "'", sqltxt);
+            Assert.Equal(2, Regex.Matches(sqltxt, "barCode ='").Count);
             Assert.DoesNotContain(orders[0], page.Substring(page.IndexOf("id=\"dg1\"")));
+            Assert.DoesNotContain(orders[1], page.Substring(page.IndexOf("id=\"dg1\"")));
 
-            // Cancel the second order: its seat is free again.
-            string cancel = ControlInRow(page, orders[1], "ImageButton1");
+            // Cancel the third order: its seat is free again.
+            string cancel = ControlInRow(page, orders[2], "ImageButton1");
             page = site.PostBack("S_OrderTicket.aspx", page, Fields("TextBox3", tel, "DropDownList1", show, cancel + ".x", "1", cancel + ".y", "1"));
             Assert.Contains("操作成功！", page);
-            Assert.DoesNotContain(">" + orders[1] + "<", page);
-            Assert.Equal(new[] { "1", "0" }, new[] { SeatState(show, "1"), SeatState(show, "2") });
+            Assert.DoesNotContain(">" + orders[2] + "<", page);
+            Assert.Equal(new[] { "1", "1", "0" }, new[] { SeatState(show, "1"), SeatState(show, "2"), SeatState(show, "12") });
         }
 
         [Fact]
@@ -147,8 +151,8 @@ namespace WelviTia.Tests
             string order = DAL.DbHelper.GetAccess.H_OrderBals.First(a => a.usertel == tel).ordercode;
             string booking = DAL.DbHelper.GetAccess.H_BookBals.First(a => a.usertel == booker).Ordercode;
 
-            string page = site.Get("S_OrderList.aspx?Ordercode=" + order + "&usertel=" + tel + "&usertext=Li");
-            Assert.Contains("<span id=\"Label2\">Li</span>", page);
+            string page = site.Get("S_OrderList.aspx?Ordercode=" + order + "&usertel=" + tel + "&usertext=" + Uri.EscapeDataString("Li\"&"));
+            Assert.Contains("<span id=\"Label2\">Li&quot;&amp;</span>", page);
             Assert.Contains("<td>" + order + "</td><td>演出" + show + "</td><td>甲票</td><td>A</td><td>8</td><td>80.00</td>", page);
             Assert.Equal(2, Regex.Matches(page, "<td>" + order + "</td>").Count);
 
@@ -171,6 +175,7 @@ namespace WelviTia.Tests
 
             string list = site.Get("S_ReprintList.aspx?Ordercode=" + flag + "&Thcode=" + Th + "&TitleCode=" + show);
             Assert.Equal(barcodes, Regex.Matches(list, "<td>(" + string.Join("|", barcodes) + ")</td>").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(b => b));
+            Assert.Contains("<span id=\"Label1\">" + flag + "&quot;</span>", site.Get("S_ReprintList.aspx?Ordercode=" + flag + "%22&Thcode=" + Th + "&TitleCode=" + show));
 
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             string reprint = site.Get("S_RePrint.aspx?bdate=" + today + "&edate=" + today);
@@ -240,10 +245,17 @@ namespace WelviTia.Tests
             var site = SiteClient.LoginAs(TestSupport.Admin, TestSupport.AdminPassword);
             string barcode = Sell(site, show, "10").Single();
 
-            // A date change lists the shows of the operator's own theatre.
+            // A date change lists the shows of the theatre chosen; a date that isn't one is told, not run.
+            TestSupport.Login(TestSupport.Admin);
+            string other = TestSupport.NewTheatre(""), otherShow = TestSupport.Unique("S");
+            BLL.D_TitleInfo.Add(new Model.D_TitleInfo { StitleCode = otherShow, Stitlename = "演出" + otherShow, Begindate = DateTime.Today.AddDays(1), EndDate = DateTime.Today.AddDays(2), ThCode = other, IsWeb = 0, note = "0" });
             string page = site.Get("JT_SystemReturn.aspx");
             string yesterday = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd");
-            page = site.PostBack("JT_SystemReturn.aspx", page, Fields("txtBeginTime", yesterday), "txtBeginTime");
+            page = site.PostBack("JT_SystemReturn.aspx", page, Fields("DropDownList2", other, "txtBeginTime", yesterday), "txtBeginTime");
+            Assert.Contains("<option value=\"" + otherShow + "\">", page);
+            page = site.PostBack("JT_SystemReturn.aspx", page, Fields("DropDownList2", Th, "txtBeginTime", "昨天"), "txtBeginTime");
+            Assert.Contains("alert('日期格式不正确！')", page);
+            page = site.PostBack("JT_SystemReturn.aspx", page, Fields("DropDownList2", Th, "txtBeginTime", yesterday), "txtBeginTime");
             page = site.PostBack("JT_SystemReturn.aspx", page, Fields("DropDownList1", show, "t5", barcode, "Button2", "按条形码查询"));
             Assert.Contains("<td>" + barcode + "</td><td>" + show + "</td>", page);
             page = site.PostBack("JT_SystemReturn.aspx", page, Fields("DropDownList1", show, "Button3", "退票"));

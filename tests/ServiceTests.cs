@@ -20,13 +20,13 @@ namespace WelviTia.Tests
             json = new HttpClient(new HttpClientHandler { CookieContainer = site.Cookies });
         }
 
-        /// <summary>Calls a web method with a JSON body; returns the answer's text.</summary>
-        private string Call(string service, string method, string body)
+        /// <summary>Calls a web method with a JSON body; returns the answer's text. The call must succeed, or fail when ok is false.</summary>
+        private string Call(string service, string method, string body, bool ok = true)
         {
             var response = json.PostAsync(TestSupport.BaseUrl + "Service/" + service + ".asmx/" + method,
                 new StringContent(body, Encoding.UTF8, "application/json")).Result;
             string text = response.Content.ReadAsStringAsync().Result;
-            Assert.True(response.IsSuccessStatusCode, method + ": " + text);
+            Assert.True(response.IsSuccessStatusCode == ok, method + ": " + text);
             return text;
         }
 
@@ -49,6 +49,10 @@ namespace WelviTia.Tests
             Assert.Contains("\"OperName\":\"售票员" + code + "\",\"CurLevel\":\"1\"", model);
             Assert.Equal("1001", site.Get("GetRoleBussiness.ashx?OperCode=" + code));
 
+            // a level that is no level is refused, not taken as done
+            Call("JT_OperSvc", "Update", Oper(code, code, "", "3001|"), false);
+            Assert.Contains("\"CurLevel\":\"1\"", Call("JT_OperSvc", "GetModel", "{\"OperCode\":\"" + code + "\"}"));
+
             // a theatre administrator now, with two of the 3... rights
             Call("JT_OperSvc", "Update", Oper(code, code, "3", "3001|3002|"));
             Assert.Contains("\"CurLevel\":\"3\"", Call("JT_OperSvc", "GetModel", "{\"OperCode\":\"" + code + "\"}"));
@@ -58,6 +62,9 @@ namespace WelviTia.Tests
             Assert.Equal("{\"d\":\"此账号密码已重置成：888888。\"}", Call("JT_OperSvc", "isRePwd", "{\"OperCode\":\"" + code + "\"}"));
             Assert.Equal("{\"d\":\"不存在此用户账号！\"}", Call("JT_OperSvc", "isRePwd", "{\"OperCode\":\"" + code + "x\"}"));
             Assert.Equal("{\"d\":\"此用户已登录中,暂不能删除！\"}", Call("JT_OperSvc", "Delete", "{\"OperCode\":\"" + TestSupport.Admin + "\"}"));
+            // the signed-in operator within a list: nobody of it is deleted
+            Assert.Equal("{\"d\":\"此用户已登录中,暂不能删除！\"}", Call("JT_OperSvc", "Delete", "{\"OperCode\":\"" + code + "|" + TestSupport.Admin + "|\"}"));
+            Assert.Contains("\"OperCode\":\"" + TestSupport.Admin + "\"", Call("JT_OperSvc", "GetModel", "{\"OperCode\":\"" + TestSupport.Admin + "\"}"));
             Assert.Equal("{\"d\":\"删除成功！\"}", Call("JT_OperSvc", "Delete", "{\"OperCode\":\"" + code + "|\"}"));
             Assert.Equal("{\"d\":\"不存在此用户账号！\"}", Call("JT_OperSvc", "isRePwd", "{\"OperCode\":\"" + code + "\"}"));
         }
@@ -90,7 +97,7 @@ namespace WelviTia.Tests
             Call("JT_CodeNote", "Delete", "{\"CodeVal\":\"" + val + "\"}");
             Assert.Contains("\"CodeVal\":null", Call("JT_CodeNote", "GetModel", "{\"CodeVal\":\"" + val + "\"}"));
             Assert.DoesNotContain("\"CodeVal\":\"" + val + "\"", site.Get("TitleTypeHandler.ashx"));
-            Assert.Equal("{\"d\":null}", Call("JT_CodeNote", "Delete", "{\"CodeVal\":\"" + val + "\"}")); // a missing sort is no error
+            Call("JT_CodeNote", "Delete", "{\"CodeVal\":\"" + val + "\"}", false); // a sort that is gone can't be deleted again
         }
 
         [Fact]

@@ -60,8 +60,14 @@ namespace WelviTia.UI
                 model.note = "启用";
             }
             model.sContent = TxtContent.Text;
-            model.sdate = txtTime.Text.Substring(0, 10);
-            model.Stime = txtTime.Text.Substring(11, 8);
+            DateTime time;
+            if (!DateTime.TryParse(txtTime.Text, out time))
+            {
+                JsMsg.Alert("时间格式不正确！");
+                return;
+            }
+            model.sdate = time.ToString("yyyy-MM-dd");
+            model.Stime = time.ToString("HH:mm:ss");
             model.sTitle = TxtTitle.Text;
             model.ThCode = bllOper.GetModel(User.Identity.Name).ThCode;
             WelviTia.BLL.D_Boardinfo.Add(model);
@@ -86,8 +92,14 @@ namespace WelviTia.UI
             }
             model.id = int.Parse(Request.QueryString["ID"]);
             model.sContent = TxtContent.Text;
-            model.sdate = txtTime.Text.Substring(0, 10);
-            model.Stime = txtTime.Text.Substring(11, 8);
+            DateTime time;
+            if (!DateTime.TryParse(txtTime.Text, out time))
+            {
+                JsMsg.Alert("时间格式不正确！");
+                return;
+            }
+            model.sdate = time.ToString("yyyy-MM-dd");
+            model.Stime = time.ToString("HH:mm:ss");
             model.sTitle = TxtTitle.Text;
             model.ThCode = bllOper.GetModel(User.Identity.Name).ThCode;
             WelviTia.BLL.D_Boardinfo.Update(model);

@@ -51,6 +51,7 @@ namespace WelviTia.UI
             if (kaStr != "系统未连接读卡器")
             {
                 t1.Text = kaStr;
+                this.Button1.Enabled = true;
             }
             else
             {

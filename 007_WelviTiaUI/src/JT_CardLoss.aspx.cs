@@ -19,7 +19,7 @@ namespace WelviTia.UI
 
         protected void Button2_Click1(object sender, EventArgs e)
         {
-            if (t4.Text != "")
+            if (t1.Text != "")
             {
                 WelviTia.Model.D_KaInfo model = WelviTia.DAL.D_KaInfo.GetModel(t1.Text);
 

@@ -80,7 +80,7 @@ namespace WelviTia.UI
                 int pageSize = 50;
 
 
-                List<WelviTia.Model.L_KaLog> list = WelviTia.DAL.L_KaLog.GetList(iCurPage, pageSize, ref iPageCount);
+                List<WelviTia.Model.L_KaLog> list = WelviTia.DAL.L_KaLog.GetList(iCurPage, pageSize, ref iPageCount, t1.Text, t2.Text);
 
 
                 dg1.DataSource = list;

@@ -73,7 +73,13 @@ namespace WelviTia.UI
         {
             string T1 = TextBox1.Text;
             string T2 = TextBox2.Text;
-            List<WelviTia.Model.D_TitleInfo> list = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(T1), DateTime.Parse(T2));
+            DateTime bdate, edate;
+            if (!DateTime.TryParse(T1, out bdate) || !DateTime.TryParse(T2, out edate))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
+            List<WelviTia.Model.D_TitleInfo> list = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, edate);
 
             DropDownList1.DataSource = list;
 
@@ -85,8 +91,14 @@ namespace WelviTia.UI
         {
             string T1 = TextBox1.Text;
             string T2 = TextBox2.Text;
+            DateTime bdate, edate;
+            if (!DateTime.TryParse(T1, out bdate) || !DateTime.TryParse(T2, out edate))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
             List<WelviTia.Model.D_TitleInfo> list =
-                WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(T1), DateTime.Parse(T2));
+                WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, edate);
 
             DropDownList1.DataSource = list;
 

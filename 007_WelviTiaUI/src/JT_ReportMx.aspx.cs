@@ -39,7 +39,13 @@ namespace WelviTia.UI
         {
             string beginTime = TextBox1.Text;
             string endTime = TextBox2.Text;
-            List<WelviTia.Model.D_TitleInfo> listTitle = D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(beginTime), DateTime.Parse(endTime));
+            DateTime bdate, edate;
+            if (!DateTime.TryParse(beginTime, out bdate) || !DateTime.TryParse(endTime, out edate))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
+            List<WelviTia.Model.D_TitleInfo> listTitle = D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, edate);
             DropDownList1.DataSource = listTitle;
             DropDownList1.DataTextField = "Stitlename";
             DropDownList1.DataValueField = "StitleCode";
@@ -50,7 +56,13 @@ namespace WelviTia.UI
         {
             string beginTime = TextBox1.Text;
             string endTime = TextBox2.Text;
-            List<WelviTia.Model.D_TitleInfo> listTitle = D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(beginTime), DateTime.Parse(endTime));
+            DateTime bdate, edate;
+            if (!DateTime.TryParse(beginTime, out bdate) || !DateTime.TryParse(endTime, out edate))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
+            List<WelviTia.Model.D_TitleInfo> listTitle = D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, edate);
             DropDownList1.DataSource = listTitle;
             DropDownList1.DataTextField = "Stitlename";
             DropDownList1.DataValueField = "StitleCode";

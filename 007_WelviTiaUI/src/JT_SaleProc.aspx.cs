@@ -47,8 +47,12 @@ namespace WelviTia.UI
         {
             string keyword = string.Empty;
             int curIndex = 0;
-            DateTime tBg = Convert.ToDateTime(string.Format("{0} 00:00:00", txtBegin.Value));
-            DateTime tEn = Convert.ToDateTime(string.Format("{0} 00:00:00", txtEnd.Value));
+            DateTime tBg, tEn;
+            if (!DateTime.TryParse(string.Format("{0} 00:00:00", txtBegin.Value), out tBg) || !DateTime.TryParse(string.Format("{0} 00:00:00", txtEnd.Value), out tEn))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
             int maxPage = 0;
             int pageSize = 300;
             keyword = bllOper.Oper().OperCode;

@@ -41,8 +41,8 @@ namespace WelviTia.UI
                
 
                 // Query string keys match case-insensitively, so "Titlecode" reads the same value
-                // as "TitleCode".
-                List<WelviTia.Model.D_TaoTab> D_TaoTab1 = WelviTia.DAL.D_TaoTab.GetList(Request.QueryString["Titlecode"].ToString(), Request.QueryString["Thcode"].ToString());
+                // as "TitleCode". The bundles are those of the operator's own theatre.
+                List<WelviTia.Model.D_TaoTab> D_TaoTab1 = WelviTia.DAL.D_TaoTab.GetList(Request.QueryString["Titlecode"].ToString(), model.ThCode);
                 dg1.DataSource = D_TaoTab1;
                 dg1.DataBind();
             }
@@ -56,7 +56,7 @@ namespace WelviTia.UI
                 if (!(string.IsNullOrEmpty(Request.QueryString["TitleCode"])))
                 {
                     // The price text must convert to decimal; the bundle is saved with status 1
-                    // under the show and theatre codes from the query string.
+                    // under the show code from the query string and the operator's theatre.
                     WelviTia.DAL.D_TaoTab.Add(new WelviTia.Model.D_TaoTab()
                     {
                         concertcode = Request.QueryString["TitleCode"].ToString(),
@@ -65,7 +65,7 @@ namespace WelviTia.UI
                         TaoName = TextBox2.Text,
                         TaoPortfolio = TextBox4.Text,
                         TaoPrice = Convert.ToDecimal(TextBox3.Text),
-                        ThCode = Request.QueryString["ThCode"].ToString()
+                        ThCode = bllOper.Oper().ThCode
                     });
                     // The next bundle gets a fresh code, and the grid is rebuilt to include the
                     // new row.

@@ -40,7 +40,7 @@ namespace WelviTia.UI
             if (!string.IsNullOrEmpty(Request.QueryString["page"]))
             {
                 curIndex = int.Parse(Request.QueryString["page"]);
-                keyword = Request.QueryString["KeyWord"].ToString();
+                keyword = Request.QueryString["KeyWord"] ?? string.Empty;
 
             }
 

@@ -66,8 +66,14 @@ namespace WelviTia.UI
         {
             string btime = txtBeginTime.Text;
             string etime = txtEndTime.Text;
+            DateTime bdate, edate;
+            if (!DateTime.TryParse(btime, out bdate) || !DateTime.TryParse(etime, out edate))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
             List<WelviTia.Model.D_TitleInfo> list1;
-            list1 = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(btime), DateTime.Parse(etime));
+            list1 = WelviTia.BLL.D_TitleInfo.GestListAll(DropDownList2.SelectedItem.Value, bdate, edate);
             DropDownList1.DataSource = list1;
             DropDownList1.DataTextField = "Stitlename";
             DropDownList1.DataValueField = "StitleCode";
@@ -78,8 +84,14 @@ namespace WelviTia.UI
         {
             string btime = txtBeginTime.Text;
             string etime = txtEndTime.Text;
+            DateTime bdate, edate;
+            if (!DateTime.TryParse(btime, out bdate) || !DateTime.TryParse(etime, out edate))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
             List<WelviTia.Model.D_TitleInfo> list1;
-            list1 = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(btime), DateTime.Parse(etime));
+            list1 = WelviTia.BLL.D_TitleInfo.GestListAll(DropDownList2.SelectedItem.Value, bdate, edate);
             DropDownList1.DataSource = list1;
             DropDownList1.DataTextField = "Stitlename";
             DropDownList1.DataValueField = "StitleCode";

@@ -21,9 +21,9 @@ namespace WelviTia.UI
                 FileUpload1.SaveAs(Server.MapPath("BarCode/Barcode.fr3"));
                 Common.JsMsg.Alert("上传成功！");
             }
-            catch
+            catch (Exception ex)
             {
-                Common.JsMsg.Alert("你无权访问服务器！");
+                Common.JsMsg.Alert(ex.Message);
             }
 
         }
@@ -34,9 +34,9 @@ namespace WelviTia.UI
             {
                 Common.FileHelp.DownLoadFiletoServer(Server.MapPath("BarCode/Barcode.fr3"));
             }
-            catch
+            catch (Exception ex)
             {
-                Common.JsMsg.Alert("你无权访问服务器！");
+                Common.JsMsg.Alert(ex.Message);
             }
         }
     }

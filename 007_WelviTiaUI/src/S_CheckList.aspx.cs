@@ -38,7 +38,7 @@ namespace WelviTia.UI
                         sb.Append("<td align=\"center\" class=\"tt1line\" bgcolor=\"#F6F6F6\">");
                         sb.Append("<span >" + model.TaoPrice + "</span></td>");
                         sb.Append("<td align=\"center\" class=\"tt1line\"  bgcolor=\"#F6F6F6\">");
-                        sb.Append("<span >&nbsp;" + Request.QueryString["TaoCount"].ToString() + "</span></td>");
+                        sb.Append("<span >&nbsp;" + HttpUtility.HtmlEncode(Request.QueryString["TaoCount"].ToString()) + "</span></td>");
                         sb.Append("<td align=\"center\" class=\"tt1line\" bgcolor=\"#F6F6F6\">");
                         sb.Append("<span>" + model.TaoName + "</span></td>");
                         sb.Append("<td align=\"center\" class=\"tt1line\"  bgcolor=\"#F6F6F6\">");

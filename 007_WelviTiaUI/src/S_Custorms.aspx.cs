@@ -22,7 +22,7 @@ namespace WelviTia.UI
             if (!string.IsNullOrEmpty(Request.QueryString["page"]))
             {
                 pageindex = int.Parse(Request.QueryString["page"]);
-                keyword = Request.QueryString["KeyWord"].ToString();
+                keyword = Request.QueryString["KeyWord"] ?? string.Empty;
             }
             _customer = WelviTia.DAL.I_Customer.GetList(pageindex, pagesize, ref count, keyword);
             //将当前页码与总页码输出到js变量

@@ -17,9 +17,9 @@ namespace WelviTia.UI
         {
             if (Request.QueryString["Ordercode"] != null)
             {
-                Label1.Text = Request.QueryString["Ordercode"].ToString();
-                Label3.Text = Request.QueryString["usertel"].ToString();
-                Label2.Text = Request.QueryString["usertext"].ToString();
+                Label1.Text = Server.HtmlEncode(Request.QueryString["Ordercode"].ToString());
+                Label3.Text = Server.HtmlEncode(Request.QueryString["usertel"].ToString());
+                Label2.Text = Server.HtmlEncode(Request.QueryString["usertext"].ToString());
                 List<WelviTia.Model.H_OrderBal> orderInfo = WelviTia.BLL.H_OrderBal.GetOrderInfoLists(Request.QueryString["Ordercode"].ToString(),Request.QueryString["usertel"].ToString());
                 dg1.DataSource = orderInfo;
                 dg1.DataBind();

@@ -46,7 +46,13 @@ namespace WelviTia.UI
         {
             string cdate = txtBeginTime.Text;
             string edate = txtEndTime.Text;
-            List<WelviTia.Model.D_TitleInfo> _List = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(cdate), DateTime.Parse(edate));
+            DateTime bdate, enddate;
+            if (!DateTime.TryParse(cdate, out bdate) || !DateTime.TryParse(edate, out enddate))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
+            List<WelviTia.Model.D_TitleInfo> _List = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, enddate);
 
             DropDownList1.DataSource = _List;
             DropDownList1.DataTextField = "Stitlename";
@@ -58,7 +64,13 @@ namespace WelviTia.UI
         {
             string cdate = txtBeginTime.Text;
             string edate = txtEndTime.Text;
-            List<WelviTia.Model.D_TitleInfo> _List = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(cdate), DateTime.Parse(edate));
+            DateTime bdate, enddate;
+            if (!DateTime.TryParse(cdate, out bdate) || !DateTime.TryParse(edate, out enddate))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
+            List<WelviTia.Model.D_TitleInfo> _List = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, enddate);
 
             DropDownList1.DataSource = _List;
             DropDownList1.DataTextField = "Stitlename";
@@ -129,14 +141,15 @@ namespace WelviTia.UI
                             }
                             sqltxt.Value = sb.ToString();
                             Common.JsMsg.Alert("操作成功！");
-                            DataSet ds = WelviTia.BLL.H_TicketBal.OrderInfoGet(TextBox1.Text, TextBox2.Text, TextBox3.Text, DropDownList1.SelectedItem.Value, bllOper.Oper().ThCode);
-                            dg1.DataSource = ds.Tables[0].DefaultView;
-                            dg1.DataBind();
                         }
                         else
                             JsMsg.Alert("操作失败！");
                     }
                 }
+                // The grid is rebound once every checked row is taken, so no row's check box is lost.
+                DataSet ds = WelviTia.BLL.H_TicketBal.OrderInfoGet(TextBox1.Text, TextBox2.Text, TextBox3.Text, DropDownList1.SelectedItem.Value, bllOper.Oper().ThCode);
+                dg1.DataSource = ds.Tables[0].DefaultView;
+                dg1.DataBind();
             }
         }
         /// <summary>
@@ -180,7 +193,7 @@ namespace WelviTia.UI
                 if (i)
                 {
                     Common.JsMsg.Alert("操作成功！");
-                    DataSet ds = WelviTia.BLL.H_TicketBal.OrderInfoGet(TextBox1.Text, TextBox2.Text, TextBox3.Text, DropDownList1.SelectedItem.Value, "");
+                    DataSet ds = WelviTia.BLL.H_TicketBal.OrderInfoGet(TextBox1.Text, TextBox2.Text, TextBox3.Text, DropDownList1.SelectedItem.Value, bllOper.Oper().ThCode);
                     dg1.DataSource = ds.Tables[0].DefaultView;
                     dg1.DataBind();
                 }

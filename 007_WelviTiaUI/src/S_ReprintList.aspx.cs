@@ -15,7 +15,7 @@ namespace WelviTia.UI
         {
             if (Request.QueryString["Ordercode"] != null)
             {
-                Label1.Text = Request.QueryString["Ordercode"].ToString();
+                Label1.Text = Server.HtmlEncode(Request.QueryString["Ordercode"].ToString());
                 List<WelviTia.Model.H_PrintBal> list = WelviTia.BLL.H_PrintBal.GetList(Request.QueryString["Ordercode"].ToString(), Request.QueryString["Thcode"].ToString(), Request.QueryString["TitleCode"].ToString());
                 dg1.DataSource = list;
                 dg1.DataBind();

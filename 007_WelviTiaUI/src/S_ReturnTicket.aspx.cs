@@ -69,7 +69,13 @@ namespace WelviTia.UI
         {
             string beginTime = txtBeginTime.Text;
             string endTime = txtEndTime.Text;
-            List<WelviTia.Model.D_TitleInfo> listTitle = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(beginTime), DateTime.Parse(endTime));
+            DateTime bdate, edate;
+            if (!DateTime.TryParse(beginTime, out bdate) || !DateTime.TryParse(endTime, out edate))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
+            List<WelviTia.Model.D_TitleInfo> listTitle = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, edate);
             DropDownList1.DataSource = listTitle;
             DropDownList1.DataTextField = "Stitlename";
             DropDownList1.DataValueField = "StitleCode";
@@ -80,7 +86,13 @@ namespace WelviTia.UI
         {
             string beginTime = txtBeginTime.Text;
             string endTime = txtEndTime.Text;
-            List<WelviTia.Model.D_TitleInfo> listTitle = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(beginTime), DateTime.Parse(endTime));
+            DateTime bdate, edate;
+            if (!DateTime.TryParse(beginTime, out bdate) || !DateTime.TryParse(endTime, out edate))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
+            List<WelviTia.Model.D_TitleInfo> listTitle = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, edate);
             DropDownList1.DataSource = listTitle;
             DropDownList1.DataTextField = "Stitlename";
             DropDownList1.DataValueField = "StitleCode";

@@ -47,8 +47,12 @@ namespace WelviTia.UI
         {
             string th = bllOper.Oper().ThCode;
 
-            DateTime _cdate = Convert.ToDateTime(TextBox1.Text + " " + "00:00:00");
-            DateTime _edate = Convert.ToDateTime(TextBox2.Text + " " + "23:59:59");
+            DateTime _cdate, _edate;
+            if (!DateTime.TryParse(TextBox1.Text + " " + "00:00:00", out _cdate) || !DateTime.TryParse(TextBox2.Text + " " + "23:59:59", out _edate))
+            {
+                JsMsg.Alert("日期格式不正确！");
+                return;
+            }
             if (DropDownList1.SelectedItem.Value == "0")
             {
                 dg1.DataSource = WelviTia.DAL.D_TitleInfo.GestListAll(th, _cdate, _edate);

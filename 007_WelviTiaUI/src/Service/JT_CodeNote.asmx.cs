@@ -80,13 +80,8 @@ namespace WelviTia.UI.Service
         [WebMethod]
         public void Delete(string CodeVal)
         {
-            try
-            {
-                WelviTia.BLL.C_CodeNote.Delete("TitleSort", CodeVal);
-            }
-            catch
-            {
-            }
+            // A failed delete reaches the caller as the call's failure.
+            WelviTia.BLL.C_CodeNote.Delete("TitleSort", CodeVal);
         }
 
         #endregion

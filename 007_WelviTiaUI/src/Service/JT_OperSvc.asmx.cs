@@ -46,36 +46,30 @@ namespace WelviTia.UI.Service
         /// <param name="model"></param>
         public void Update(OperInfo model)
         {
-            try
+            // An error (a bad level, a database error) reaches the caller as the call's failure.
+            WelviTia.BLL.D_OperInfo.Update(new WelviTia.Model.D_OperInfo()
             {
-                WelviTia.BLL.D_OperInfo.Update(new WelviTia.Model.D_OperInfo()
-                {
-                    barcode = model.barcode,
-                    ThCode = model.ThCode,
-                    ThName = model.ThName,
-                    CompanyCode = model.CompanyCode,
-                    CurCheckNum = 0,
-                    CurLevel = char.Parse(model.CurLevel),
-                    CurStatus = char.Parse(model.CurStatus),
-                    OperName = model.OperName,
-                    OperCode = model.OperCode,
-                    SaleType = model.SaleType,
-                    ZheKou = 10.0m,
-                });
+                barcode = model.barcode,
+                ThCode = model.ThCode,
+                ThName = model.ThName,
+                CompanyCode = model.CompanyCode,
+                CurCheckNum = 0,
+                CurLevel = char.Parse(model.CurLevel),
+                CurStatus = char.Parse(model.CurStatus),
+                OperName = model.OperName,
+                OperCode = model.OperCode,
+                SaleType = model.SaleType,
+                ZheKou = 10.0m,
+            });
 
-                string[] Strarr = model.Roles.TrimEnd('|').Split('|');
-                if (Strarr.Length > 0)
+            string[] Strarr = model.Roles.TrimEnd('|').Split('|');
+            if (Strarr.Length > 0)
+            {
+                WelviTia.BLL.M_OperRight.Update2(model.OperCode);
+                for (int i = 0; i <= Strarr.Length - 1; i++)
                 {
-                    WelviTia.BLL.M_OperRight.Update2(model.OperCode);
-                    for (int i = 0; i <= Strarr.Length - 1; i++)
-                    {
-                        WelviTia.BLL.M_OperRight.Update(model.OperCode, Strarr[i], 1);
-                    }
-
+                    WelviTia.BLL.M_OperRight.Update(model.OperCode, Strarr[i], 1);
                 }
-            }
-            catch
-            {
 
             }
 
@@ -141,7 +135,8 @@ namespace WelviTia.UI.Service
         {
 
             WelviTia.BLL.D_OperInfo bll = new WelviTia.BLL.D_OperInfo();
-            if (!bll.Oper().OperCode.Equals(OperCode))
+            // The signed-in operator is refused wherever it stands in the list.
+            if (Array.IndexOf(OperCode.TrimEnd('|').Split('|'), bll.Oper().OperCode) < 0)
             {
 
                 //多个OperCode|字符串
