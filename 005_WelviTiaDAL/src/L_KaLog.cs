@@ -62,6 +62,21 @@ namespace WelviTia.DAL
             // Zero-based page; a page past the end returns an empty list.
             return q.Skip(page * len).Take(len).ToList();
         }
+        /// <summary>
+        /// 获得某段日期（yyyy-MM-dd，含首尾两天）的数据列表
+        /// </summary>
+        public static System.Collections.Generic.List<Model.L_KaLog> GetList(int page, int len, ref int pages, string Bdate, string Edate)
+        {
+            var q = DbHelper.GetAccess.L_KaLogs.Where(a => a.operdate.CompareTo(Bdate) >= 0 && a.operdate.CompareTo(Edate) <= 0).OrderBy(a => a.ThCode).ThenBy(a => a.operdate).ThenByDescending(a => a.opertime);
+            if (pages == 0)
+            {
+                int page1 = q.Count();
+                int r = 0;
+                pages = Math.DivRem(page1, len, out r);
+                if (r != 0) pages++;
+            }
+            return q.Skip(page * len).Take(len).ToList();
+        }
         #endregion  BasicMethod
     }
 }
