@@ -1,4 +1,4 @@
--- WelviTia database: one table for each entity of the model (001_WelviTiaModel), dbo.X -> X.
+-- WelviTia database: one table for each entity of the model (WelviTia.Model), dbo.X -> X.
 -- Column names, types and nullability as the mapping gives them; the mapped primary key is the
 -- PRIMARY KEY, and an IDENTITY column beside it is a UNIQUE KEY. A table whose entity has no
 -- primary key takes its IDENTITY column as the key. No foreign keys: the code writes rights

@@ -1,14 +1,14 @@
 #!/bin/bash
-# Starts or stops the web site: fastcgi-mono-server4 serving the WelviTia site (007_WelviTiaUI/src) at /
-# and the Theatre.UI application (002_TheatreUI/src) at /theatre, behind nginx on 127.0.0.1:$WELVITIA_PORT (default 8080).
+# Starts or stops the web site: fastcgi-mono-server4 serving the WelviTia site (WelviTia.UI/src) at /
+# and the Theatre.UI application (Theatre.UI/src) at /theatre, behind nginx on 127.0.0.1:$WELVITIA_PORT (default 8080).
 # The nginx config, pid files, socket and logs go into .run/ of the checkout.
 # Usage: bash scripts/site.sh start|stop
 set -e
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 RUN="$ROOT/.run"
 PORT="${WELVITIA_PORT:-8080}"
-SITE="$ROOT/007_WelviTiaUI/src"
-THEATRE="$ROOT/002_TheatreUI/src"
+SITE="$ROOT/WelviTia.UI/src"
+THEATRE="$ROOT/Theatre.UI/src"
 SOCK="$RUN/fastcgi.sock"
 
 nginx_cmd() { nginx -p "$RUN" -c "$RUN/nginx.conf" -e "$RUN/nginx-error.log" "$@"; }
