@@ -39,7 +39,7 @@ namespace WelviTia.UI.Extention.IHandler
             modelCust.Remak = Remake;
             modelCust.UserPhone = UserTel;
             modelCust.TypeName = "普通客户";
-            modelCust.AddTime = new DateTime?(DateTime.Now);
+            modelCust.AddTime = DateTime.Now;
             modelCust.ThCode = bllOper.Oper().ThCode;
             modelCust.City = "";
             modelCust.EMail = "";
