@@ -23,8 +23,8 @@ namespace WelviTia.UI.Extention.IHandler
             WelviTia.BLL.D_OperInfo op = new WelviTia.BLL.D_OperInfo();
             // A missing or non-numeric ID throws here, before anything is deleted or written.
             int ID = int.Parse(request.QueryString["ID"].ToString());
-            string terminalid = op.Oper().ThCode;
-            WelviTia.DAL.I_Requirement.Delete(terminalid,ID);
+            string thCode = op.Oper().ThCode;
+            WelviTia.DAL.I_Requirement.Delete(thCode,ID);
             // Written only if Delete returned without throwing.
             response.Write("true");
         }
