@@ -1,4 +1,6 @@
-using WelviTia.BLL; using WelviTia.DAL; using System;
+using WelviTia.BLL;
+using WelviTia.DAL;
+using System;
 using System.Data.SqlClient;
 using System.Web;
 using WelviTia.Model;
