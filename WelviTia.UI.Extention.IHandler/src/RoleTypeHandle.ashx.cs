@@ -30,15 +30,15 @@ namespace WelviTia.UI.Extention.IHandler
                 response.Write("[");
                 // Counts down the items still to write so a comma goes only between entries: three
                 // items give "a,b,c" with no trailing comma, and an empty list gives "[]".
-                int k = list.Count;
-                if (k > 0)
+                int count = list.Count;
+                if (count > 0)
                 {
                     foreach (var item in list)
                     {
                         
                         response.Write(JsonHelper.ObjectToJson(item));
-                        k--;
-                        if (k > 0)
+                        count--;
+                        if (count > 0)
                         {
                             response.Write(",");
                         }
