@@ -66,18 +66,18 @@ namespace WelviTia.UI.Extention.IHandler
                         }
                         if (dicName.Count == dicPortf.Count)
                         {
-                            int test = 0;
+                            int portfCount = 0;
                             int duishu = 0;
                             int count = 1;
                             foreach (KeyValuePair<string, int> pair in dicName)
                             {
                                 if (dicPortf.ContainsKey(pair.Key))
                                 {
-                                    test = dicPortf[pair.Key];//套票中该票类数量
+                                    portfCount = dicPortf[pair.Key];//套票中该票类数量
                                     // every ticket type must make the same number of bundles
-                                    if (pair.Value % test == 0 && (duishu == 0 || pair.Value / test == count))
+                                    if (pair.Value % portfCount == 0 && (duishu == 0 || pair.Value / portfCount == count))
                                         duishu++;
-                                    count = pair.Value / test;
+                                    count = pair.Value / portfCount;
                                 }
 
                             }
