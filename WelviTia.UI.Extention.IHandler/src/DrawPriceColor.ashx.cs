@@ -37,7 +37,7 @@ namespace WelviTia.UI.Extention.IHandler
 					model.Ticketname=tname;
                     for (int i = 0; i <= seatList.Length - 1; i++)
 					{
-						model.SixID=seatList[i].ToString();
+						model.SixID=seatList[i];
 						WelviTia.BLL.D_SubAreaPrice.updateSubArea(model);
 					}
                 }

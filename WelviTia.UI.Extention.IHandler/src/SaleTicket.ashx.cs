@@ -119,7 +119,7 @@ namespace WelviTia.UI.Extention.IHandler
                     SaleParm.Msg = Msg;
                     SaleParm.PayModel = PayModel;
                     SaleParm.SaleModel = SaleModel;
-                    SaleParm.Sixid = li[j].ToString().Replace("G", "");
+                    SaleParm.Sixid = li[j].Replace("G", "");
                     SaleParm.SumAmt = decimal.Parse(SumAmt);
                     SaleParm.SumCount = int.Parse(SumCount);
                     SaleParm.TaoCode = TaoCode;
