@@ -41,17 +41,17 @@ namespace WelviTia.Config
         /// Crystal公共参数
         /// </summary>
         public static void SetCurrentValuesForParameterField(CrystalDecisions.Shared.ParameterFields parameterFields,
-                                                                string strBlocId, string PraFileName)
+                                                                string strValue, string ParaFieldName)
         {
             CrystalDecisions.Shared.ParameterValues ParameterValues = new CrystalDecisions.Shared.ParameterValues();
             CrystalDecisions.Shared.ParameterDiscreteValue ParameterDiscreteValue = new CrystalDecisions.Shared.ParameterDiscreteValue();
 
-            ParameterDiscreteValue.Value = strBlocId;
+            ParameterDiscreteValue.Value = strValue;
             ParameterValues.Add(ParameterDiscreteValue);
-            // The parameter is looked up by name, so PraFileName must match a parameter field in
+            // The parameter is looked up by name, so ParaFieldName must match a parameter field in
             // the collection.
-            CrystalDecisions.Shared.ParameterField parameterField = parameterFields[PraFileName];
-            // Replaces any earlier current values with this single discrete value, strBlocId.
+            CrystalDecisions.Shared.ParameterField parameterField = parameterFields[ParaFieldName];
+            // Replaces any earlier current values with this single discrete value, strValue.
             parameterField.CurrentValues = ParameterValues;
         }
 
