@@ -35,8 +35,7 @@ namespace WelviTia.Printer
             //基础脚本
             string strcmd = "select top 1 '条形码'=barcode,'演出剧目'=TitleName,'演出单位'=Steam,'演出日期'=yandate,'演出类别'=Stitlesort,'演出时间'=yantime,'剧场名字'=ThName,'座位区域'=Area,'座位编号'=Sixid,'座位描述'=MSg,'票类名称'=Ticketname,'门票单价'=Price,'座位排号'=Pnum,'座位座号'=Znum,'场次号'=TitleNum,'发票号'=InvoiceCode  from H_PrintBal " +
                                        " where barcode like '{0}' and  Sixid like '{1}' and  TitleCode like '{2}' and ThCode like '{3}'";
-            string strCmd = string.Format(strcmd, SqlEscape(Barcode), SqlEscape(Sixid), SqlEscape(Titlecode), SqlEscape(ThCode));
-            return strCmd;
+            return string.Format(strcmd, SqlEscape(Barcode), SqlEscape(Sixid), SqlEscape(Titlecode), SqlEscape(ThCode));
         }
 
         /// <summary>
@@ -48,8 +47,7 @@ namespace WelviTia.Printer
             //基础脚本
             string strcmd = "select top 1 '条形码'=barcode,'演出剧目'=TitleName,'演出单位'=Steam,'演出日期'=yandate,'演出类别'=Stitlesort,'演出时间'=yantime,'剧场名字'=ThName,'座位区域'=Area,'座位编号'=Sixid,'座位描述'=MSg,'票类名称'=Ticketname,'门票单价'=Price,'座位排号'=Pnum,'座位座号'=Znum,'场次号'=TitleNum,'发票号'=InvoiceCode  from H_PrintBal " +
                                        " where Flag like '{0}' and  TitleCode like '{1}' and ThCode like '{2}' and barCode ='{3}'";
-            string strCmd = string.Format(strcmd, SqlEscape(OrderID), SqlEscape(Titlecode), SqlEscape(ThCode), SqlEscape(BarCode));
-            return strCmd;
+            return string.Format(strcmd, SqlEscape(OrderID), SqlEscape(Titlecode), SqlEscape(ThCode), SqlEscape(BarCode));
         }
 
         /// <summary>
@@ -61,8 +59,7 @@ namespace WelviTia.Printer
         /// <returns></returns>
         public static string MakeRePrintCmd(string BarCode, string Titlecode, string Opercode)
         {
-            string strCmd = string.Format("select top 1 '条形码'=barcode,'演出剧目'=TitleName,'演出单位'=Steam,'演出日期'=yandate,'演出类别'=Stitlesort,'演出时间'=yantime,'剧场名字'=ThName,'座位区域'=Area,'座位编号'=Sixid,'座位描述'=MSg,'票类名称'=Ticketname,'门票单价'=Price,'座位排号'=Pnum,'座位座号'=Znum,'场次号'=TitleNum,'发票号'=InvoiceCode  from H_PrintBal  where barcode like '{0}' and  TitleCode like '{1}' and OperCode like '{2}'", SqlEscape(BarCode), SqlEscape(Titlecode), SqlEscape(Opercode));
-            return strCmd;
+            return string.Format("select top 1 '条形码'=barcode,'演出剧目'=TitleName,'演出单位'=Steam,'演出日期'=yandate,'演出类别'=Stitlesort,'演出时间'=yantime,'剧场名字'=ThName,'座位区域'=Area,'座位编号'=Sixid,'座位描述'=MSg,'票类名称'=Ticketname,'门票单价'=Price,'座位排号'=Pnum,'座位座号'=Znum,'场次号'=TitleNum,'发票号'=InvoiceCode  from H_PrintBal  where barcode like '{0}' and  TitleCode like '{1}' and OperCode like '{2}'", SqlEscape(BarCode), SqlEscape(Titlecode), SqlEscape(Opercode));
         }
 
         /// <summary>
@@ -70,8 +67,7 @@ namespace WelviTia.Printer
         /// </summary>
         public static List<string> MakeRePrintCmdList(string Flag, string TitleCode, string ThCode)
         {
-            List<string> myList = new List<string>();
-            return myList;
+            return new List<string>();
         }
 
         /// <summary>
@@ -80,8 +76,7 @@ namespace WelviTia.Printer
         /// <returns></returns>
         public static string MakePrintModel()
         {
-            string strCmd = "select top 1 '条形码'='123456789','演出剧目'='演出剧目','演出单位'='演出单位','演出日期'='演出日期','演出类别'='演出类别','演出时间'='演出时间','剧场名字'='剧场名字','座位区域'='座位区域','座位编号'='座位编号','座位描述'='座位描述','票类名称'='票类名称','门票单价'='门票单价','座位排号'='座位排号','座位座号'='座位座号','场次号'='场次号','发票号'='123456789'";
-            return strCmd;
+            return "select top 1 '条形码'='123456789','演出剧目'='演出剧目','演出单位'='演出单位','演出日期'='演出日期','演出类别'='演出类别','演出时间'='演出时间','剧场名字'='剧场名字','座位区域'='座位区域','座位编号'='座位编号','座位描述'='座位描述','票类名称'='票类名称','门票单价'='门票单价','座位排号'='座位排号','座位座号'='座位座号','场次号'='场次号','发票号'='123456789'";
         }
 
         ///<summary>
