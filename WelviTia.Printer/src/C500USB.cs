@@ -191,8 +191,7 @@ namespace WelviTia.Printer
             try
             {
                 byte[] buf_id = System.BitConverter.GetBytes(cadid);
-                string iCardNum = System.Convert.ToInt32(byteToHexStr(buf_id), 0x10).ToString();
-                return iCardNum;
+                return System.Convert.ToInt32(byteToHexStr(buf_id), 0x10).ToString();
             }
             catch
             {

@@ -11,8 +11,6 @@ namespace WelviTia.Printer
             string iReturnMsg;
             int CardNum = 0;
             short tagtype = 0;
-            byte[] iValueBuff = new byte[0x10];
-            byte[] readbuf = new byte[0x10];
             byte iStatus = c500USB.RC500USB_init();
             if (iStatus.ToString() == "0")
             {
