@@ -40,8 +40,8 @@ namespace WelviTia.Model
 		partial void OnLoaded();
 		partial void OnValidate(System.Data.Linq.ChangeAction action);
 		partial void OnCreated();
-		partial void Onidchanging(int value);
-		partial void Onidchanged();
+		partial void OnidChanging(int value);
+		partial void OnidChanged();
 		partial void OnxChanging(string value);
 		partial void OnxChanged();
 		partial void OnexChanging(string value);
@@ -76,11 +76,11 @@ namespace WelviTia.Model
 			{
 				if ((this._id != value))
 				{
-					this.Onidchanging(value);
+					this.OnidChanging(value);
 					this.SendPropertyChanging();
 					this._id = value;
 					this.SendPropertyChanged("id");
-					this.Onidchanged();
+					this.OnidChanged();
 				}
 			}
 		}
