@@ -31,10 +31,10 @@ namespace WelviTia.UI.Service
         [WebMethod]
         public void Deletes(string ID)
         {
-            string[] _strarr = ID.TrimEnd('|').Split('|');
-            foreach (var q in _strarr)
+            string[] ids = ID.TrimEnd('|').Split('|');
+            foreach (var id in ids)
             {
-                BLL.I_Customer.Delete(Convert.ToInt32(q));
+                BLL.I_Customer.Delete(Convert.ToInt32(id));
             }
         }
     }

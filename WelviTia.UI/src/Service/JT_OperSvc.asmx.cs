@@ -62,13 +62,13 @@ namespace WelviTia.UI.Service
                 ZheKou = 10.0m,
             });
 
-            string[] Strarr = model.Roles.TrimEnd('|').Split('|');
-            if (Strarr.Length > 0)
+            string[] roles = model.Roles.TrimEnd('|').Split('|');
+            if (roles.Length > 0)
             {
                 WelviTia.BLL.M_OperRight.Update2(model.OperCode);
-                for (int i = 0; i <= Strarr.Length - 1; i++)
+                for (int i = 0; i <= roles.Length - 1; i++)
                 {
-                    WelviTia.BLL.M_OperRight.Update(model.OperCode, Strarr[i], 1);
+                    WelviTia.BLL.M_OperRight.Update(model.OperCode, roles[i], 1);
                 }
 
             }
@@ -107,12 +107,12 @@ namespace WelviTia.UI.Service
                 });
 
 
-                string[] Strarr = model.Roles.TrimEnd('|').Split('|');
-                if (Strarr.Length > 0)
+                string[] roles = model.Roles.TrimEnd('|').Split('|');
+                if (roles.Length > 0)
                 {
-                    for (int i = 0; i <= Strarr.Length - 1; i++)
+                    for (int i = 0; i <= roles.Length - 1; i++)
                     {
-                        WelviTia.BLL.M_OperRight.Update(model.OperCode, Strarr[i], 1);
+                        WelviTia.BLL.M_OperRight.Update(model.OperCode, roles[i], 1);
                     }
                 }
 
@@ -140,10 +140,10 @@ namespace WelviTia.UI.Service
             {
 
                 //多个OperCode|字符串
-                string[] _strarr = OperCode.TrimEnd('|').Split('|');
-                foreach (var q in _strarr)
+                string[] operCodes = OperCode.TrimEnd('|').Split('|');
+                foreach (var operCode in operCodes)
                 {
-                    WelviTia.BLL.D_OperInfo.Delete(q);
+                    WelviTia.BLL.D_OperInfo.Delete(operCode);
                 }
                 return "删除成功！";
             }
