@@ -20,9 +20,9 @@ namespace WelviTia.UI
         protected void Button1_Click(object sender, EventArgs e)
         {
 
-            string Opercode = bllOper.Oper().OperCode;  
+            string operCode = bllOper.Oper().OperCode;  
 
-            string str = D_KaInfo.KaOperate(t1.Text, t2.Text, t3.Text, t4.Text, this.t6.Text, DESEncrypt.Encrypt("888888"), Opercode, t5.Text, "","卡登记");
+            string result = D_KaInfo.KaOperate(t1.Text, t2.Text, t3.Text, t4.Text, this.t6.Text, DESEncrypt.Encrypt("888888"), operCode, t5.Text, "","卡登记");
             //找零
             int received, cost;
             int.TryParse(t5.Text, out received);
@@ -34,7 +34,7 @@ namespace WelviTia.UI
             t4.Text = "";
             t5.Text = "0";
             t6.Text = "0";
-            JsMsg.Alert(str);
+            JsMsg.Alert(result);
             Label1.Text = "找零：" + (received - cost).ToString();
         }
 

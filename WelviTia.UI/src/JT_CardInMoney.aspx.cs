@@ -19,10 +19,10 @@ namespace WelviTia.UI
         /// <param name="e"></param>
         protected void Button2_Click(object sender, EventArgs e)
         {
-            string m = bllOper.Oper().OperCode;
+            string operCode = bllOper.Oper().OperCode;
 
             //执行操作
-            string a = WelviTia.DAL.D_KaInfo.KaOperate(t1.Text, t6.Text, t5.Text, m, "", "", "", "", "", "卡充值");
+            string result = WelviTia.DAL.D_KaInfo.KaOperate(t1.Text, t6.Text, t5.Text, operCode, "", "", "", "", "", "卡充值");
             Label1.Text = "找零：" + System.Convert.ToString(System.Convert.ToInt32(t5.Text) - System.Convert.ToInt32(t6.Text));
             t5.Text = "0";
             t6.Text = "0";
@@ -40,7 +40,7 @@ namespace WelviTia.UI
                 }
             }
 
-            Common.JsMsg.Alert(a);
+            Common.JsMsg.Alert(result);
         }
 
         /// <summary>
@@ -50,10 +50,10 @@ namespace WelviTia.UI
         /// <param name="e"></param>
         protected void Button1_Click(object sender, EventArgs e)
         {
-            string a = WelviTia.Printer.CardBusiness.GetCadID();
-            if (a != "系统未连接读卡器")
+            string cardId = WelviTia.Printer.CardBusiness.GetCadID();
+            if (cardId != "系统未连接读卡器")
             {
-                t1.Text = a;
+                t1.Text = cardId;
                 if (t1.Text != "")
                 {
                     WelviTia.Model.D_KaInfo model = WelviTia.DAL.D_KaInfo.GetModel(t1.Text);

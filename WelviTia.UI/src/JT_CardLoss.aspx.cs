@@ -44,8 +44,8 @@ namespace WelviTia.UI
             if (RadioButtonList1.SelectedItem.Value == "是")
             {
                 //执行操作
-                string M = bllOper.Oper().OperCode;
-                string a = WelviTia.DAL.D_KaInfo.KaOperate(t4.Text, M, t1.Text, "", "", "", "", "", "", "卡挂失");
+                string operCode = bllOper.Oper().OperCode;
+                string result = WelviTia.DAL.D_KaInfo.KaOperate(t4.Text, operCode, t1.Text, "", "", "", "", "", "", "卡挂失");
 
                 if (t1.Text != "")
                 {
@@ -63,7 +63,7 @@ namespace WelviTia.UI
                             Label1.Text = "挂失";
                     }
                 }
-                Common.JsMsg.Alert(a);
+                Common.JsMsg.Alert(result);
             }
         }
     }
