@@ -42,27 +42,27 @@ namespace WelviTia.UI
 
 
             WelviTia.Model.D_OperInfo operModel = bllOper.Oper();
-            string Leve = operModel.CurLevel.Value.ToString();
-            string Thcode = operModel.ThCode.ToString();
+            string level = operModel.CurLevel.Value.ToString();
+            string thCode = operModel.ThCode.ToString();
 
 
             //设置参数
-            ParameterFields GWPFs = CrystalReportViewer1.ParameterFieldInfo;
-            DBConfig.SetCurrentValuesForParameterField(GWPFs, "", "@Par1");//时间1
-            ParameterFields GWPFs2 = CrystalReportViewer1.ParameterFieldInfo;
-            DBConfig.SetCurrentValuesForParameterField(GWPFs2, "", "@Par2");//时间2
-            ParameterFields GWPFs3 = CrystalReportViewer1.ParameterFieldInfo;
-            DBConfig.SetCurrentValuesForParameterField(GWPFs3, "", "@Par3");//销售员
-            ParameterFields GWPFs4 = CrystalReportViewer1.ParameterFieldInfo;
+            ParameterFields parameterFields = CrystalReportViewer1.ParameterFieldInfo;
+            DBConfig.SetCurrentValuesForParameterField(parameterFields, "", "@Par1");//时间1
+            ParameterFields parameterFields2 = CrystalReportViewer1.ParameterFieldInfo;
+            DBConfig.SetCurrentValuesForParameterField(parameterFields2, "", "@Par2");//时间2
+            ParameterFields parameterFields3 = CrystalReportViewer1.ParameterFieldInfo;
+            DBConfig.SetCurrentValuesForParameterField(parameterFields3, "", "@Par3");//销售员
+            ParameterFields parameterFields4 = CrystalReportViewer1.ParameterFieldInfo;
 
-            DBConfig.SetCurrentValuesForParameterField(GWPFs4, stitlecode, "@Par4");//演出票编号
-            ParameterFields GWPFs5 = CrystalReportViewer1.ParameterFieldInfo;
-            DBConfig.SetCurrentValuesForParameterField(GWPFs5, "", "@Leve");//层级
-            ParameterFields GWPFs6 = CrystalReportViewer1.ParameterFieldInfo;
-            DBConfig.SetCurrentValuesForParameterField(GWPFs6, "R2", "@Model");//模块代号
+            DBConfig.SetCurrentValuesForParameterField(parameterFields4, stitlecode, "@Par4");//演出票编号
+            ParameterFields parameterFields5 = CrystalReportViewer1.ParameterFieldInfo;
+            DBConfig.SetCurrentValuesForParameterField(parameterFields5, "", "@Leve");//层级
+            ParameterFields parameterFields6 = CrystalReportViewer1.ParameterFieldInfo;
+            DBConfig.SetCurrentValuesForParameterField(parameterFields6, "R2", "@Model");//模块代号
 
-            ParameterFields GWPFs7 = CrystalReportViewer1.ParameterFieldInfo;
-            DBConfig.SetCurrentValuesForParameterField(GWPFs6, DropDownList1.SelectedItem.Text, "@Title");//演出票标题
+            ParameterFields parameterFields7 = CrystalReportViewer1.ParameterFieldInfo;
+            DBConfig.SetCurrentValuesForParameterField(parameterFields6, DropDownList1.SelectedItem.Text, "@Title");//演出票标题
             CrystalReportSource1.DataBind();
 
 
@@ -71,10 +71,10 @@ namespace WelviTia.UI
         }
         protected void TextBox1_TextChanged(object sender, EventArgs e)
         {
-            string T1 = TextBox1.Text;
-            string T2 = TextBox2.Text;
+            string beginTime = TextBox1.Text;
+            string endTime = TextBox2.Text;
             DateTime bdate, edate;
-            if (!DateTime.TryParse(T1, out bdate) || !DateTime.TryParse(T2, out edate))
+            if (!DateTime.TryParse(beginTime, out bdate) || !DateTime.TryParse(endTime, out edate))
             {
                 JsMsg.Alert("日期格式不正确！");
                 return;
@@ -89,10 +89,10 @@ namespace WelviTia.UI
         }
         protected void TextBox2_TextChanged(object sender, EventArgs e)
         {
-            string T1 = TextBox1.Text;
-            string T2 = TextBox2.Text;
+            string beginTime = TextBox1.Text;
+            string endTime = TextBox2.Text;
             DateTime bdate, edate;
-            if (!DateTime.TryParse(T1, out bdate) || !DateTime.TryParse(T2, out edate))
+            if (!DateTime.TryParse(beginTime, out bdate) || !DateTime.TryParse(endTime, out edate))
             {
                 JsMsg.Alert("日期格式不正确！");
                 return;

@@ -22,28 +22,28 @@ namespace WelviTia.UI
             System.Text.StringBuilder strWhere = new System.Text.StringBuilder();
             string begintime = TextBox1.Text;
             string endtime = TextBox2.Text;
-            string sitltim = "";
+            string titleCode = "";
             WelviTia.Model.D_OperInfo model = bllOper.Oper();
-            string Leve = model.CurLevel.Value.ToString();
-            string Thcode = model.ThCode.ToString();
+            string level = model.CurLevel.Value.ToString();
+            string thCode = model.ThCode.ToString();
 
-            CrystalDecisions.Shared.ParameterFields MyCryFiled1 = CrystalReportViewer1.ParameterFieldInfo;
-            Config.DBConfig.SetCurrentValuesForParameterField(MyCryFiled1, begintime, "@Par1");
+            CrystalDecisions.Shared.ParameterFields parameterFields1 = CrystalReportViewer1.ParameterFieldInfo;
+            Config.DBConfig.SetCurrentValuesForParameterField(parameterFields1, begintime, "@Par1");
 
-            CrystalDecisions.Shared.ParameterFields MyCryFiled2 = CrystalReportViewer1.ParameterFieldInfo;
-            Config.DBConfig.SetCurrentValuesForParameterField(MyCryFiled2, endtime, "@Par2");
+            CrystalDecisions.Shared.ParameterFields parameterFields2 = CrystalReportViewer1.ParameterFieldInfo;
+            Config.DBConfig.SetCurrentValuesForParameterField(parameterFields2, endtime, "@Par2");
 
-            CrystalDecisions.Shared.ParameterFields MyCryFiled3 = CrystalReportViewer1.ParameterFieldInfo;
-            Config.DBConfig.SetCurrentValuesForParameterField(MyCryFiled3, Thcode, "@Par3");
+            CrystalDecisions.Shared.ParameterFields parameterFields3 = CrystalReportViewer1.ParameterFieldInfo;
+            Config.DBConfig.SetCurrentValuesForParameterField(parameterFields3, thCode, "@Par3");
 
-            CrystalDecisions.Shared.ParameterFields MyCryFiled4 = CrystalReportViewer1.ParameterFieldInfo;
-            Config.DBConfig.SetCurrentValuesForParameterField(MyCryFiled4, sitltim, "@Par4");
+            CrystalDecisions.Shared.ParameterFields parameterFields4 = CrystalReportViewer1.ParameterFieldInfo;
+            Config.DBConfig.SetCurrentValuesForParameterField(parameterFields4, titleCode, "@Par4");
 
-            CrystalDecisions.Shared.ParameterFields MyCryFiled5 = CrystalReportViewer1.ParameterFieldInfo;
-            Config.DBConfig.SetCurrentValuesForParameterField(MyCryFiled5, Leve, "@Leve");
+            CrystalDecisions.Shared.ParameterFields parameterFields5 = CrystalReportViewer1.ParameterFieldInfo;
+            Config.DBConfig.SetCurrentValuesForParameterField(parameterFields5, level, "@Leve");
 
-            CrystalDecisions.Shared.ParameterFields MyCryFiled6 = CrystalReportViewer1.ParameterFieldInfo;
-            Config.DBConfig.SetCurrentValuesForParameterField(MyCryFiled6, "R1", "@Model");
+            CrystalDecisions.Shared.ParameterFields parameterFields6 = CrystalReportViewer1.ParameterFieldInfo;
+            Config.DBConfig.SetCurrentValuesForParameterField(parameterFields6, "R1", "@Model");
 
             CrystalReportSource1.DataBind();
         }
