@@ -33,9 +33,9 @@ namespace WelviTia.UI
             txtEndTime.Text = DateTime.Now.ToString("yyyy-MM-dd");
             string cdate = txtBeginTime.Text;
             string edate = txtEndTime.Text;
-            List<WelviTia.Model.D_TitleInfo> _List = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(cdate), DateTime.Parse(edate));
+            List<WelviTia.Model.D_TitleInfo> titles = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, DateTime.Parse(cdate), DateTime.Parse(edate));
 
-            DropDownList1.DataSource = _List;
+            DropDownList1.DataSource = titles;
             DropDownList1.DataTextField = "Stitlename";
             DropDownList1.DataValueField = "StitleCode";
             DropDownList1.DataBind();
@@ -52,9 +52,9 @@ namespace WelviTia.UI
                 JsMsg.Alert("日期格式不正确！");
                 return;
             }
-            List<WelviTia.Model.D_TitleInfo> _List = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, enddate);
+            List<WelviTia.Model.D_TitleInfo> titles = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, enddate);
 
-            DropDownList1.DataSource = _List;
+            DropDownList1.DataSource = titles;
             DropDownList1.DataTextField = "Stitlename";
             DropDownList1.DataValueField = "StitleCode";
             DropDownList1.DataBind();
@@ -70,9 +70,9 @@ namespace WelviTia.UI
                 JsMsg.Alert("日期格式不正确！");
                 return;
             }
-            List<WelviTia.Model.D_TitleInfo> _List = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, enddate);
+            List<WelviTia.Model.D_TitleInfo> titles = WelviTia.BLL.D_TitleInfo.GestListAll(bllOper.Oper().ThCode, bdate, enddate);
 
-            DropDownList1.DataSource = _List;
+            DropDownList1.DataSource = titles;
             DropDownList1.DataTextField = "Stitlename";
             DropDownList1.DataValueField = "StitleCode";
             DropDownList1.DataBind();
@@ -96,11 +96,11 @@ namespace WelviTia.UI
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            bool i = false;
+            bool taken = false;
             StringBuilder sb = new StringBuilder();
             string taxcode = "无";
             string addr = string.Empty;
-            string OperCode = bllOper.Oper().ThCode;
+            string thCode = bllOper.Oper().ThCode;
             if (dg1.Items.Count > 0)
             {
                 for (int j = 0; j <= dg1.Items.Count - 1; j++)
@@ -109,16 +109,16 @@ namespace WelviTia.UI
                     if (cb1.Checked)
                     {
                         //订票取票
-                        WelviTia.Model.SaleParm sp=new SaleParm();
-                        sp.ThCode=OperCode;
-                        sp.TitleCode=cb1.ToolTip;
-                        sp.UserName=dg1.Items[j].Cells[1].Text;
-                        sp.UserTel=dg1.Items[j].Cells[2].Text;
+                        WelviTia.Model.SaleParm saleParm=new SaleParm();
+                        saleParm.ThCode=thCode;
+                        saleParm.TitleCode=cb1.ToolTip;
+                        saleParm.UserName=dg1.Items[j].Cells[1].Text;
+                        saleParm.UserTel=dg1.Items[j].Cells[2].Text;
 
-                        if (WelviTia.BLL.D_Tax.Exists(OperCode))
+                        if (WelviTia.BLL.D_Tax.Exists(thCode))
                         {
-                            WelviTia.BLL.D_Tax bllt = new BLL.D_Tax();
-                            WelviTia.Model.D_Tax model =bllt.GetModel(OperCode);
+                            WelviTia.BLL.D_Tax bllTax = new BLL.D_Tax();
+                            WelviTia.Model.D_Tax model =bllTax.GetModel(thCode);
                             if (!model.fpsy.Equals(model.fpsz))
                             {
                                 taxcode = model.fpsy;
@@ -130,13 +130,13 @@ namespace WelviTia.UI
                             Print.BuildTaxU(dg1.Items[j].Cells[7].Text, dg1.Items[j].Cells[1].Text, int.Parse(dg1.Items[j].Cells[6].Text));
                         }
  
-                        i = WelviTia.BLL.H_OrderBal.OrderBookTicket(sp, bllOper.Oper().OperCode, Request.UserHostAddress, "", dg1.Items[j].Cells[0].Text, taxcode, "", "预订取票");
-                        if (i)
+                        taken = WelviTia.BLL.H_OrderBal.OrderBookTicket(saleParm, bllOper.Oper().OperCode, Request.UserHostAddress, "", dg1.Items[j].Cells[0].Text, taxcode, "", "预订取票");
+                        if (taken)
                         {
-                            List<L_OrderBal> _getList = WelviTia.BLL.H_OrderBal.GetOrderInfoList(dg1.Items[j].Cells[0].Text, dg1.Items[j].Cells[2].Text);
-                            foreach (var q in _getList)
+                            List<L_OrderBal> orderList = WelviTia.BLL.H_OrderBal.GetOrderInfoList(dg1.Items[j].Cells[0].Text, dg1.Items[j].Cells[2].Text);
+                            foreach (var order in orderList)
                             {
-                                sb.Append(Print.MakeOrderGetCmd(q.ordercode, q.concertcode, q.ThCode, q.BarCode));
+                                sb.Append(Print.MakeOrderGetCmd(order.ordercode, order.concertcode, order.ThCode, order.BarCode));
                                 sb.Append("|");
                             }
                             sqltxt.Value = sb.ToString();
@@ -187,10 +187,10 @@ namespace WelviTia.UI
         {
             if (e.CommandName == "Delete")
             {
-                bool i = false;
-                string[] ss = e.CommandArgument.ToString().Split('|');
-                i = WelviTia.BLL.H_OrderBal.OrderBookTicket(new WelviTia.Model.SaleParm { ThCode = bllOper.Oper().ThCode, TitleCode = ss[1] }, bllOper.Oper().OperCode, Request.UserHostAddress, "", ss[0], "", "", "取消预订");
-                if (i)
+                bool cancelled = false;
+                string[] args = e.CommandArgument.ToString().Split('|');
+                cancelled = WelviTia.BLL.H_OrderBal.OrderBookTicket(new WelviTia.Model.SaleParm { ThCode = bllOper.Oper().ThCode, TitleCode = args[1] }, bllOper.Oper().OperCode, Request.UserHostAddress, "", args[0], "", "", "取消预订");
+                if (cancelled)
                 {
                     Common.JsMsg.Alert("操作成功！");
                     DataSet ds = WelviTia.BLL.H_TicketBal.OrderInfoGet(TextBox1.Text, TextBox2.Text, TextBox3.Text, DropDownList1.SelectedItem.Value, bllOper.Oper().ThCode);

@@ -35,8 +35,8 @@ namespace WelviTia.UI
         }
         private void Bind()
         {
-            string thcode = string.Empty;
-            thcode = bllOper.Oper().OperCode;
+            string operCode = string.Empty;
+            operCode = bllOper.Oper().OperCode;
             string bdate = DateTime.Now.ToString("yyyy-MM-dd");
             string edate = DateTime.Now.ToString("yyyy-MM-dd");
             if (!string.IsNullOrEmpty(Request.QueryString["bdate"]))
@@ -44,7 +44,7 @@ namespace WelviTia.UI
                 bdate = Request.QueryString["bdate"].ToString();
                 edate = Request.QueryString["edate"].ToString();
             }
-            _ds = WelviTia.DAL.H_BookInfo.P_Select(bdate.Replace("-", ""), edate.Replace("-", ""), thcode, "", "重打票记录");
+            _ds = WelviTia.DAL.H_BookInfo.P_Select(bdate.Replace("-", ""), edate.Replace("-", ""), operCode, "", "重打票记录");
         }
 
 
