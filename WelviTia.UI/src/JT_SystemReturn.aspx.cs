@@ -35,8 +35,8 @@ namespace WelviTia.UI
         private void Bind()
         {
             int RecordCount = 1;
-            WelviTia.BLL.C_TheaterInfo bllthe = new WelviTia.BLL.C_TheaterInfo();
-            List<WelviTia.Model.C_TheaterInfo> list = bllthe.GetListByCurLevel(0, 300, ref RecordCount, "");
+            WelviTia.BLL.C_TheaterInfo bllTheater = new WelviTia.BLL.C_TheaterInfo();
+            List<WelviTia.Model.C_TheaterInfo> list = bllTheater.GetListByCurLevel(0, 300, ref RecordCount, "");
             DropDownList2.DataSource = list;
             DropDownList2.DataTextField = "ThName";
             DropDownList2.DataValueField = "ThCode";
@@ -56,9 +56,9 @@ namespace WelviTia.UI
                 DropDownList1.DataValueField = "StitleCode";
                 DropDownList1.DataBind();
             }
-            string m = bllOper.Oper().OperCode;
-            List<WelviTia.Model.L_ReturnProc> ls = WelviTia.DAL.H_TicketBal.ReutnLog(m);
-            dg2.DataSource = ls;
+            string operCode = bllOper.Oper().OperCode;
+            List<WelviTia.Model.L_ReturnProc> returnLog = WelviTia.DAL.H_TicketBal.ReutnLog(operCode);
+            dg2.DataSource = returnLog;
             dg2.DataBind();
         }
 
@@ -113,9 +113,9 @@ namespace WelviTia.UI
                 string opercode = bllOper.Oper().OperCode;
 
                 string notes = "退票";
-                bool b = false;
-                b = WelviTia.DAL.H_TicketBal.ReturnTicket(stitlecode, seatrow, seatcol, ticketprice, ticketserviceprice, stickrate, thcode, opercode, notes);
-                if (b)
+                bool returned = false;
+                returned = WelviTia.DAL.H_TicketBal.ReturnTicket(stitlecode, seatrow, seatcol, ticketprice, ticketserviceprice, stickrate, thcode, opercode, notes);
+                if (returned)
                 {
                     JsMsg.Alert("退票操作成功！");
                     Bind();

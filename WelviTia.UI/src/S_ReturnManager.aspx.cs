@@ -46,21 +46,20 @@ namespace WelviTia.UI
             {
                 pageindex = Convert.ToInt32(Request.QueryString["S"].ToString());
             }
-            WelviTia.BLL.D_OperInfo bll = bllOper;
-            WelviTia.Model.D_OperInfo model = bll.Oper();
-            List<WelviTia.Model.H_Return> _List = new List<WelviTia.Model.H_Return>();
+            WelviTia.Model.D_OperInfo model = bllOper.Oper();
+            List<WelviTia.Model.H_Return> returnList = new List<WelviTia.Model.H_Return>();
             string level = model.CurLevel.ToString();
             string th = model.ThCode;
             switch (level)
             {
                 case "0":
-                    _List = WelviTia.DAL.H_Return.GetLists(pageindex);
-                    dg1.DataSource = _List;
+                    returnList = WelviTia.DAL.H_Return.GetLists(pageindex);
+                    dg1.DataSource = returnList;
                     dg1.DataBind();
                     break;
                 case "3":
-                    _List = WelviTia.DAL.H_Return.GetListT(th, pageindex);
-                    dg1.DataSource = _List;
+                    returnList = WelviTia.DAL.H_Return.GetListT(th, pageindex);
+                    dg1.DataSource = returnList;
                     dg1.DataBind();
                     break;
                 default:
@@ -100,9 +99,9 @@ namespace WelviTia.UI
 
                 string _opercode = bllOper.Oper().OperCode;
                 string note = "退票审核";
-                bool i = false;
-                i = WelviTia.DAL.H_TicketBal.ReturnTicket(orderCode, userCode, _session_id, _userCode, _userName, _fee, _remark, _opercode, note);
-                if (i)
+                bool returned = false;
+                returned = WelviTia.DAL.H_TicketBal.ReturnTicket(orderCode, userCode, _session_id, _userCode, _userName, _fee, _remark, _opercode, note);
+                if (returned)
                 {
                     JsMsg.MsgBoxRedrect("退票审核通过操作成功!", "JT_ReturnManager.aspx", this.Page);
                     Bind();

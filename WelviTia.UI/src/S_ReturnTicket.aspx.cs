@@ -115,10 +115,10 @@ namespace WelviTia.UI
                     string timelocal = dg1.Items[0].Cells[8].Text;
                     string sixid = dg1.Items[0].Cells[9].Text;
                     string operCode = bllOper.Oper().OperCode;
-                    string s = "退票申请";
-                    bool flag = false;
-                    flag = WelviTia.DAL.H_TicketBal.ReturnTicket(barcode, titlecode, row, cow, area, areaname, sixid, operCode, s);
-                    if (flag)
+                    string note = "退票申请";
+                    bool requested = false;
+                    requested = WelviTia.DAL.H_TicketBal.ReturnTicket(barcode, titlecode, row, cow, area, areaname, sixid, operCode, note);
+                    if (requested)
                     {
                         JsMsg.MsgBoxRedrect("退票申请操作成功!", "S_ReturnTicket.aspx", this.Page);
                         Bind();
