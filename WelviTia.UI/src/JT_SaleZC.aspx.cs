@@ -42,8 +42,8 @@ namespace WelviTia.UI
 
                 // Query string keys match case-insensitively, so "Titlecode" reads the same value
                 // as "TitleCode". The bundles are those of the operator's own theatre.
-                List<WelviTia.Model.D_TaoTab> D_TaoTab1 = WelviTia.DAL.D_TaoTab.GetList(Request.QueryString["Titlecode"].ToString(), model.ThCode);
-                dg1.DataSource = D_TaoTab1;
+                List<WelviTia.Model.D_TaoTab> bundles = WelviTia.DAL.D_TaoTab.GetList(Request.QueryString["Titlecode"].ToString(), model.ThCode);
+                dg1.DataSource = bundles;
                 dg1.DataBind();
             }
         }

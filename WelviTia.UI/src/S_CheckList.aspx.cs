@@ -19,12 +19,12 @@ namespace WelviTia.UI
             if (Request.Cookies["SeatCode"] != null)
             {
                 StringBuilder sb = new StringBuilder();
-                string[] arrseatcode = Request.Cookies["SeatCode"].Value.Replace("G", "").Replace("%7C", ",").TrimEnd(',').Split(',');
+                string[] seatCodes = Request.Cookies["SeatCode"].Value.Replace("G", "").Replace("%7C", ",").TrimEnd(',').Split(',');
                 string th = Request.QueryString["thCode"].ToString();
                 string titlecode = Request.QueryString["titlecode"].ToString();
                 string subcode = Request.QueryString["subcode"].ToString();
                 string flag = Request.QueryString["flag"].ToString();
-                if (arrseatcode.Count() > 0)
+                if (seatCodes.Count() > 0)
                 {
                     if (flag == "1" && Request.QueryString["TaoCode"].ToString().Trim()!="")
                     {
@@ -51,24 +51,24 @@ namespace WelviTia.UI
                     }
                     else
                     {
-                        List<WelviTia.Model.D_SubAreaProc> _plist = WelviTia.BLL.D_SubAreaProc.CheckListGet(th, subcode, titlecode, arrseatcode);
-                        for (int i = 0; i <= _plist.Count - 1; i++)
+                        List<WelviTia.Model.D_SubAreaProc> seats = WelviTia.BLL.D_SubAreaProc.CheckListGet(th, subcode, titlecode, seatCodes);
+                        for (int i = 0; i <= seats.Count - 1; i++)
                         {
                             sb.Append("<tr>");
                             sb.Append("<td align=\"center\" class=\"tt1line\"  bgcolor=\"#F6F6F6\">");
                             sb.Append("<span >" + Convert.ToString(i + 1) + "</span></td>");
                             sb.Append("<td align=\"center\" class=\"tt1line\"  bgcolor=\"#F6F6F6\">");
-                            sb.Append("<span >" + _plist[i].Ticketname + "</span></td>");
+                            sb.Append("<span >" + seats[i].Ticketname + "</span></td>");
                             sb.Append("<td align=\"center\" class=\"tt1line\" bgcolor=\"#F6F6F6\">");
-                            sb.Append("<span >" + _plist[i].Price + "</span></td>");
+                            sb.Append("<span >" + seats[i].Price + "</span></td>");
                             sb.Append("<td align=\"center\" class=\"tt1line\"  bgcolor=\"#F6F6F6\">");
                             sb.Append("<span >1</span></td>");
                             sb.Append("<td align=\"center\" class=\"tt1line\" bgcolor=\"#F6F6F6\">");
-                            sb.Append("<span>" + _plist[i].Row + "</span></td>");
+                            sb.Append("<span>" + seats[i].Row + "</span></td>");
                             sb.Append("<td align=\"center\" class=\"tt1line\"  bgcolor=\"#F6F6F6\">");
-                            sb.Append("<span>" + _plist[i].Cow + "</span></td> ");
+                            sb.Append("<span>" + seats[i].Cow + "</span></td> ");
                             sb.Append("<td align=\"center\" class=\"tt1line\" bgcolor=\"#F6F6F6\">");
-                            sb.Append("<span>" + _plist[i].Note + "</span></td> ");
+                            sb.Append("<span>" + seats[i].Note + "</span></td> ");
                             sb.Append("<td align=\"center\" class=\"tt1line\" bgcolor=\"#F6F6F6\">");
                             sb.Append("<span >10.0</span></td>");
                             sb.Append("</tr>");

@@ -18,10 +18,10 @@ namespace WelviTia.UI
        
         private void Bind()
         {
-            List<WelviTia.Model.C_CodeNote> pfTypeLists = WelviTia.DAL.C_CodeNote.GetListAllByGroupCod("WorkType");//职位
-            if (pfTypeLists.Count > 0)
+            List<WelviTia.Model.C_CodeNote> workTypes = WelviTia.DAL.C_CodeNote.GetListAllByGroupCod("WorkType");//职位
+            if (workTypes.Count > 0)
             {
-                work.DataSource = pfTypeLists;
+                work.DataSource = workTypes;
                 work.DataTextField = "CodeNote";
                 work.DataValueField = "CodeVal";
                 work.DataBind();

@@ -25,8 +25,8 @@ namespace WelviTia.UI
         {
             string th = bllOper.Oper().ThCode;
 
-            List<WelviTia.Model.C_CodeNote> _list = WelviTia.DAL.C_CodeNote.GetListAllByGroupCod("TitleSort");
-            DropDownList1.DataSource = _list;
+            List<WelviTia.Model.C_CodeNote> titleSorts = WelviTia.DAL.C_CodeNote.GetListAllByGroupCod("TitleSort");
+            DropDownList1.DataSource = titleSorts;
             DropDownList1.DataTextField = "CodeNote";
             DropDownList1.DataTextField = "CodeNote";
             DropDownList1.DataBind();

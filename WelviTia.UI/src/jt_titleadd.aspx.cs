@@ -15,12 +15,12 @@ namespace WelviTia.UI
 
         private void Bind()
         {
-            string _titileCode = string.Empty;
+            string titleCode = string.Empty;
             if (!string.IsNullOrEmpty(Request.QueryString["TitleCode"]))
-                _titileCode = Request.QueryString["TitleCode"].ToString();
-            System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "TitleCode", string.Format("var TitleCode='{0}';", System.Web.HttpUtility.JavaScriptStringEncode(_titileCode)), true);
+                titleCode = Request.QueryString["TitleCode"];
+            System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "TitleCode", string.Format("var TitleCode='{0}';", System.Web.HttpUtility.JavaScriptStringEncode(titleCode)), true);
 
-            titlecode.Value = _titileCode;
+            titlecode.Value = titleCode;
         }
     }
 }
