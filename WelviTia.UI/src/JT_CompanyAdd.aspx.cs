@@ -18,10 +18,10 @@ namespace WelviTia.UI
         {
             if (!Page.IsPostBack)
             {
-                ScriptRegScirpt();
+                RegScript();
             }
         }
-        private void ScriptRegScirpt()
+        private void RegScript()
         {
             if (Request.QueryString["Flag"] != null)
             {
