@@ -28,7 +28,7 @@ namespace WelviTia.UI
         {
             Exception exc = Server.GetLastError().GetBaseException();
             Common.Logger.Log.Error(System.Web.HttpContext.Current.Request.UserHostAddress + ":" + exc.Message, exc);
-            Config.UIConfig.ResponseErrorPage(exc.Message.ToString());
+            Config.UIConfig.ResponseErrorPage(exc.Message);
         }
 
         protected void Session_End(object sender, EventArgs e)

@@ -89,7 +89,7 @@ namespace WelviTia.UI
             }
             catch (Exception ex)
             {
-                Response.Write(ex.Message.ToString());
+                Response.Write(ex.Message);
             }
 
 
