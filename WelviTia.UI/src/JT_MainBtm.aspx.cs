@@ -12,10 +12,10 @@ namespace WelviTia.UI
         protected void Page_Load(object sender, EventArgs e)
         {
 
-            WelviTia.BLL.D_OperInfo Bll = new WelviTia.BLL.D_OperInfo();
-            WelviTia.Model.D_OperInfo model = Bll.Oper();
+            WelviTia.BLL.D_OperInfo bllOper = new WelviTia.BLL.D_OperInfo();
+            WelviTia.Model.D_OperInfo model = bllOper.Oper();
             OperName.InnerHtml = string.Format("{0}---{1}",model.OperName,model.ThName);
-            OperCode.InnerHtml = Bll.Oper().OperCode;
+            OperCode.InnerHtml = bllOper.Oper().OperCode;
 
         }
     }

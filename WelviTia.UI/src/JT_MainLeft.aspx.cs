@@ -38,8 +38,8 @@ namespace WelviTia.UI
         /// </summary>
         private void Bind()
         {
-            WelviTia.BLL.C_CodeNote mCodeNote = new WelviTia.BLL.C_CodeNote();
-            _sm = mCodeNote.GetSystemMenu();
+            WelviTia.BLL.C_CodeNote bllCodeNote = new WelviTia.BLL.C_CodeNote();
+            _sm = bllCodeNote.GetSystemMenu();
         }
     }
 }

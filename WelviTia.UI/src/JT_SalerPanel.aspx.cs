@@ -31,8 +31,8 @@ namespace WelviTia.UI
         /// </summary>
         private void Bind()
         {
-            WelviTia.BLL.D_Boardinfo Bll = new WelviTia.BLL.D_Boardinfo();
-           _boardinfo = Bll.GetList(6);
+            WelviTia.BLL.D_Boardinfo bllBoardinfo = new WelviTia.BLL.D_Boardinfo();
+           _boardinfo = bllBoardinfo.GetList(6);
            
         }
 
