@@ -61,12 +61,12 @@ namespace WelviTia.BLL
         {
             if(HttpContext.Current.User!=null)
                 {
-                    var Operkwv = HttpContext.Current.User.Identity.Name;
+                    var operCode = HttpContext.Current.User.Identity.Name;
 
                     WelviTia.Model.D_OperInfo model = new WelviTia.Model.D_OperInfo();
-                    if (Exists(Operkwv))
+                    if (Exists(operCode))
                     {
-                        model = dal.GetModel(Operkwv);
+                        model = dal.GetModel(operCode);
                         return model;
                     }
                     return new WelviTia.Model.D_OperInfo();

@@ -15,9 +15,9 @@ namespace WelviTia.BLL
         /// <summary>
         /// 得到小票打印信息
         /// </summary>
-        public static List<WelviTia.Model.H_PrintBal> GetList(string falg, string ThCode, string TitleCode)
+        public static List<WelviTia.Model.H_PrintBal> GetList(string flag, string ThCode, string TitleCode)
         {
-            return WelviTia.DAL.H_PrintBal.GetList(falg, ThCode, TitleCode);
+            return WelviTia.DAL.H_PrintBal.GetList(flag, ThCode, TitleCode);
         }
 
      
