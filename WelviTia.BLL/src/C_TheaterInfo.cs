@@ -117,8 +117,7 @@ namespace WelviTia.BLL
         {
             WelviTia.Model.D_OperInfo oper = new D_OperInfo().Oper();
             // Level 7 sees its company's theatres; the other levels as GetListByCurL gives them.
-            List<WelviTia.Model.C_TheaterInfo> list = oper.CurLevel.ToString() == "7" ? WelviTia.DAL.C_TheaterInfo.GetList(page, len, ref pages, kw, oper.CompanyCode) : GetListByCurL(page, len, ref pages, kw);
-            return list;
+            return oper.CurLevel.ToString() == "7" ? WelviTia.DAL.C_TheaterInfo.GetList(page, len, ref pages, kw, oper.CompanyCode) : GetListByCurL(page, len, ref pages, kw);
         }
         #endregion  BasicMethod
     }

@@ -49,7 +49,7 @@ namespace WelviTia.BLL
         private List<string> GetBusiness()
         {
             string UrlPath = this.Context.Request.Path;
-            string CodeNote = string.Format("{0}{1}", UrlPath.ToString().Substring(1, UrlPath.IndexOf('.')), "aspx");
+            string CodeNote = string.Format("{0}{1}", UrlPath.Substring(1, UrlPath.IndexOf('.')), "aspx");
 
             return C_CodeNote.SelectCodeValue(CodeNote);
         }
