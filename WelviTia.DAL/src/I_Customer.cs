@@ -108,10 +108,10 @@ namespace WelviTia.DAL
         /// ***************************************************************** 取列表************************
         /// </summary>
         ///客户资料
-        public static List<WelviTia.Model.I_Customer> GetList(int page,int len,ref int pages,string kew)
+        public static List<WelviTia.Model.I_Customer> GetList(int page,int len,ref int pages,string kw)
         {
             // A row matches when the keyword appears in userno, UserPhone or UserName.
-            var  value = DbHelper.GetAccess.I_Customers.Where(a => a.userno.Contains(kew) || a.UserPhone.Contains(kew) || a.UserName.Contains(kew)).OrderByDescending(a => a.ThCode).ThenByDescending(a => a.UserID);
+            var  value = DbHelper.GetAccess.I_Customers.Where(a => a.userno.Contains(kw) || a.UserPhone.Contains(kw) || a.UserName.Contains(kw)).OrderByDescending(a => a.ThCode).ThenByDescending(a => a.UserID);
             // The count query runs only when the caller passes pages as 0; any other value is
             // returned unchanged, so later calls can skip the count by passing the earlier result
             // back.
@@ -130,10 +130,10 @@ namespace WelviTia.DAL
         }
 
 
-        public static List<WelviTia.Model.I_Customer> GetList(int page, int len, ref int pages,string ThCode, string kew)
+        public static List<WelviTia.Model.I_Customer> GetList(int page, int len, ref int pages,string ThCode, string kw)
         {
             // Same paging as the keyword list, limited to rows whose ThCode equals the given code.
-            var value = DbHelper.GetAccess.I_Customers.Where(a=>a.ThCode==ThCode && (a.userno.Contains(kew) || a.UserPhone.Contains(kew) || a.UserName.Contains(kew))).OrderByDescending(a => a.ThCode).ThenByDescending(a => a.UserID);
+            var value = DbHelper.GetAccess.I_Customers.Where(a=>a.ThCode==ThCode && (a.userno.Contains(kw) || a.UserPhone.Contains(kw) || a.UserName.Contains(kw))).OrderByDescending(a => a.ThCode).ThenByDescending(a => a.UserID);
 
             if (pages == 0)
             {
