@@ -86,11 +86,11 @@ namespace WelviTia.DAL
             // already known and left unchanged.
             if (pages == 0)
             {
-                int page1 = q.Count();
+                int count = q.Count();
                 int r = 0;
                 // Page count rounds up: 25 rows with len 10 give 2 remainder 5, so 3 pages. len 0
                 // throws DivideByZeroException.
-                pages = Math.DivRem(page1, len, out r);
+                pages = Math.DivRem(count, len, out r);
                 if (r != 0) pages++;
             }
             // page is zero-based; page 2 with len 10 skips 20 rows.
@@ -105,9 +105,9 @@ namespace WelviTia.DAL
             var q = DbHelper.GetAccess.I_Requirements.Where(a => a.ThCode == ThCode).OrderByDescending(a => a.ThCode).ThenByDescending(a => a.RequirementID);
             if (pages == 0)
             {
-                int page1 = q.Count();
+                int count = q.Count();
                 int r = 0;
-                pages = Math.DivRem(page1, len, out r);
+                pages = Math.DivRem(count, len, out r);
                 if (r != 0) pages++;
             }
             return q.Skip(page * len).Take(len).ToList();

@@ -39,9 +39,9 @@ namespace WelviTia.DAL
             // Counts only when pages is 0; with len 10, 21 rows give 3 pages.
             if (pages == 0)
             {
-                int page1 = q.Count();
+                int count = q.Count();
                 int r = 0;
-                pages = Math.DivRem(page1, len, out r);
+                pages = Math.DivRem(count, len, out r);
                 if (r != 0) pages++;
             }
             return q.Skip(page * len).Take(len).ToList();
@@ -54,9 +54,9 @@ namespace WelviTia.DAL
             var q = DbHelper.GetAccess.L_KaLogs.Where(a => a.ThCode == ThCode).OrderBy(a => a.ThCode).ThenBy(a => a.operdate).ThenByDescending(a => a.opertime);
             if (pages == 0)
             {
-                int page1 = q.Count();
+                int count = q.Count();
                 int r = 0;
-                pages = Math.DivRem(page1, len, out r);
+                pages = Math.DivRem(count, len, out r);
                 if (r != 0) pages++;
             }
             // Zero-based page; a page past the end returns an empty list.
@@ -70,9 +70,9 @@ namespace WelviTia.DAL
             var q = DbHelper.GetAccess.L_KaLogs.Where(a => a.operdate.CompareTo(Bdate) >= 0 && a.operdate.CompareTo(Edate) <= 0).OrderBy(a => a.ThCode).ThenBy(a => a.operdate).ThenByDescending(a => a.opertime);
             if (pages == 0)
             {
-                int page1 = q.Count();
+                int count = q.Count();
                 int r = 0;
-                pages = Math.DivRem(page1, len, out r);
+                pages = Math.DivRem(count, len, out r);
                 if (r != 0) pages++;
             }
             return q.Skip(page * len).Take(len).ToList();

@@ -36,12 +36,12 @@ namespace WelviTia.DAL
             // count and skip re-counting on later pages.
             if (pages == 0)
             {
-                int t = p.Count();
-                int g;
+                int count = p.Count();
+                int rem;
                 // Rounds up, so 25 rows with len 10 gives 2 remainder 5, which makes 3 pages. A
                 // len of 0 throws here.
-                pages = System.Math.DivRem(t, len, out g);
-                if (g != 0) pages++;
+                pages = System.Math.DivRem(count, len, out rem);
+                if (rem != 0) pages++;
             }
             // page is zero-based, so page 1 with len 10 returns rows 11 to 20.
             return p.Skip(page * len).Take(len).ToList();
@@ -52,10 +52,10 @@ namespace WelviTia.DAL
             var p = DbHelper.GetAccess.L_ReturnProcs.Where(a => a.ThCode == ThCode).OrderByDescending(a => a.ThCode);
             if (pages == 0)
             {
-                int t = p.Count();
-                int g;
-                pages = System.Math.DivRem(t, len, out g);
-                if (g != 0) pages++;
+                int count = p.Count();
+                int rem;
+                pages = System.Math.DivRem(count, len, out rem);
+                if (rem != 0) pages++;
             }
             return p.Skip(page * len).Take(len).ToList();
         }
