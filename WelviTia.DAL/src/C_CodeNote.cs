@@ -124,8 +124,7 @@ namespace WelviTia.DAL
                 // A null or empty list still produces one empty-string value, so the IN clause is
                 // never empty.
                 var query = DbHelper.GetAccess.ExecuteQuery<WelviTia.Model.C_CodeNote>("select ID,GroupCode,Groupname,CodeVal,CodeNote,useFlag from C_CodeNote where GroupCode='PageCode' and CodeVal in (" + string.Join(",", holders) + ")", values.ToArray());
-                List<WelviTia.Model.C_CodeNote> list = new List<WelviTia.Model.C_CodeNote>(query);
-                return list;
+                return new List<WelviTia.Model.C_CodeNote>(query);
             }
        
         #endregion

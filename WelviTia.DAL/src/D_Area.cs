@@ -94,8 +94,7 @@ namespace WelviTia.DAL
 		/// </summary>
 		public WelviTia.Model.D_Area GetModel(string AreaCode)
 		{
-			var result = DbHelper.GetAccess.D_Areas.First(a => a.AreaCode == AreaCode);
-			return result;
+			return DbHelper.GetAccess.D_Areas.First(a => a.AreaCode == AreaCode);
 		}
         public static List<WelviTia.Model.D_Area> GetList(string ThCode)
         {

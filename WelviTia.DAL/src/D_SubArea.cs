@@ -16,8 +16,7 @@ namespace WelviTia.DAL
              // A LINQ to SQL procedure result can be enumerated only once, so it is copied into a
              // list before it is returned.
              IEnumerable<SeatParm> res = DbHelper.GetAccess.P_SeatGet(SubCode, ThCode).GetResult<SeatParm>();
-             List<SeatParm> ls = new List<SeatParm>(res);
-             return ls;
+             return new List<SeatParm>(res);
          }
 
          public static void SeatCreate(string sixid, string ex, string ey, string subcode, string subname, string thcode,string area)
@@ -81,8 +80,7 @@ namespace WelviTia.DAL
 		public WelviTia.Model.D_SubArea GetModel(string SubCode)
 		{
 
-			var result = DbHelper.GetAccess.D_SubAreas.First( a => a.SubCode == SubCode);
-            return result;
+			return DbHelper.GetAccess.D_SubAreas.First( a => a.SubCode == SubCode);
 		}
 
         //根据影厅ID获取放映区域

@@ -32,8 +32,7 @@ namespace WelviTia.DAL
                     where a.BarCode == BarCode
                     select a;
             // First throws InvalidOperationException when no row has this BarCode.
-            var M = q.First();
-            return M;
+            return q.First();
         }
         #endregion
 

@@ -29,8 +29,7 @@ namespace WelviTia.DAL
             p[3].Value = P4;
             p[4].Value = M;
             // The result set is named "dt" inside the returned DataSet.
-            DataSet dat = DbHelper.RunProcedure(@"P_Select", p, "dt");
-            return dat;
+            return DbHelper.RunProcedure(@"P_Select", p, "dt");
         }
         #endregion
 
@@ -97,8 +96,7 @@ namespace WelviTia.DAL
                     && a.ThCode == ThCode
                     select a;
             // Throws when no row matches; callers expecting a miss should check Exists first.
-            var M = q.First();
-            return M;
+            return q.First();
         }
         public static WelviTia.Model.H_BookInfo GetModel(string ordercode, string orderdate, int id)
         {
@@ -106,8 +104,7 @@ namespace WelviTia.DAL
                     where a.ordercode == ordercode
                     && a.orderdate == orderdate
                     select a;
-            var M = q.First();
-            return M;
+            return q.First();
         }
         #endregion
 

@@ -149,8 +149,7 @@ namespace WelviTia.DAL
             parms[2].Value = usertel;
             parms[3].Value = concertcode;
             parms[4].Value = thcode;
-            DataSet ds = DbHelper.RunProcedure("P_OrderInfoGet", parms, "dt");            
-            return ds;
+            return DbHelper.RunProcedure("P_OrderInfoGet", parms, "dt");
         }
 
         /// <summary>
@@ -169,8 +168,7 @@ namespace WelviTia.DAL
             parms[0].Value = kw;
             parms[1].Value = thcode;
             parms[2].Value = state;
-            DataSet ds = DbHelper.RunProcedure("P_OrderInfoManager", parms, "dt");
-            return ds;
+            return DbHelper.RunProcedure("P_OrderInfoManager", parms, "dt");
         }
         /// <summary>
         /// 售票

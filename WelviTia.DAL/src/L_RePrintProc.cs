@@ -35,7 +35,7 @@ namespace WelviTia.DAL
             parameters[4].Value = Model;
             // The returned DataSet is not read, and the method returns true whenever RunProcedure
             // does not throw.
-            DataSet ds = DbHelper.RunProcedure("P_RePrint", parameters, "dt");
+            DbHelper.RunProcedure("P_RePrint", parameters, "dt");
             return true;
         }
 
