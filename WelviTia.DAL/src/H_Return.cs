@@ -50,7 +50,7 @@ namespace WelviTia.DAL
         }
         public static List<WelviTia.Model.H_Return> GetListT(string ThCode, int status)
         {
-            // Filters on both return code and status; status is an exact match, so a status with
+            // Filters on both theatre code and status; status is an exact match, so a status with
             // no rows yields an empty list, not null.
             IOrderedQueryable<WelviTia.Model.H_Return> fGroup = DbHelper.GetAccess.H_Returns.Where(a => a.ThCode == ThCode && a.Status == status).OrderBy(a => a.OperCode).ThenBy(a => a.SaleDate).ThenByDescending(a => a.SaleTime);
             if (fGroup.Count() > 0)

@@ -28,7 +28,7 @@ namespace WelviTia.DAL
         /// </summary>
         public static void Update(Model.I_Requirement model)
         {
-            // First throws InvalidOperationException when no row matches the vehicle code and
+            // First throws InvalidOperationException when no row matches the theatre code and
             // requirement number, so a missing record fails instead of being ignored.
             var d = DbHelper.GetAccess.I_Requirements.First(a => a.ThCode==model.ThCode && a.RequirementID==model.RequirementID);
             d.HandleContent = model.HandleContent;

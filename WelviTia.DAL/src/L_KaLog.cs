@@ -33,7 +33,7 @@ namespace WelviTia.DAL
         /// </summary>
         public static System.Collections.Generic.List<Model.L_KaLog> GetList(int page, int len, ref int pages)
         {
-            // Sorts by vehicle code, then date ascending, then time descending, so paging stays in
+            // Sorts by theatre code, then date ascending, then time descending, so paging stays in
             // a fixed order.
             var q = DbHelper.GetAccess.L_KaLogs.OrderBy(a => a.ThCode).ThenBy(a => a.operdate).ThenByDescending(a => a.opertime);
             // Counts only when pages is 0; with len 10, 21 rows give 3 pages.
