@@ -77,13 +77,13 @@ namespace WelviTia.DAL
 
             // Keyword matches either code or name; order is ThCode ascending, then StatCode
             // descending.
-            var StatCodesors = from a in DbHelper.GetAccess.C_StatInfos
+            var C_StatInfos = from a in DbHelper.GetAccess.C_StatInfos
                                where a.StatCode.Contains(kw) || a.StatName.Contains(kw)
                                orderby a.ThCode,a.StatCode descending //倒序排列
                                select a;
             if (pages == 0)
             {
-                int Count = StatCodesors.Count();
+                int Count = C_StatInfos.Count();
                 int leave = 0;
                 // Pages are counted only when the caller passes 0, so a nonzero value is trusted
                 // as already known and the count query is skipped. Rounding up: 23 rows at len 10
@@ -93,7 +93,7 @@ namespace WelviTia.DAL
             }
             // Page is zero-based: page 2 at len 10 skips 20 rows; a page past the end returns an
             // empty list.
-            return StatCodesors.Skip(page * len).Take(len).ToList();
+            return C_StatInfos.Skip(page * len).Take(len).ToList();
         }
 
         /// <summary>
@@ -102,18 +102,18 @@ namespace WelviTia.DAL
         public static List<WelviTia.Model.C_StatInfo> GetList(int page, int len, ref int pages, string kw, string ThCode)
         {
 
-            var StatCodesors = from a in DbHelper.GetAccess.C_StatInfos
+            var C_StatInfos = from a in DbHelper.GetAccess.C_StatInfos
                                where (a.StatCode.Contains(kw) || a.StatName.Contains(kw)) && a.ThCode == ThCode
                                orderby a.ThCode, a.StatCode descending //倒序排列
                                select a;
             if (pages == 0)
             {
-                int Count = StatCodesors.Count();
+                int Count = C_StatInfos.Count();
                 int leave = 0;
                 pages = Math.DivRem(Count, len, out leave);
                 if (leave != 0) pages++;
             }
-            return StatCodesors.Skip(page * len).Take(len).ToList();
+            return C_StatInfos.Skip(page * len).Take(len).ToList();
         }
 		/// <summary>
         /// 统计类型,按公司查询
@@ -122,21 +122,21 @@ namespace WelviTia.DAL
         {
             // Theatre codes of the company, used as a subquery so the filter runs in one database
             // query.
-            var ThCodesors= from b in DbHelper.GetAccess.C_TheaterInfos
+            var ThCodes= from b in DbHelper.GetAccess.C_TheaterInfos
                            where b.CompayCode==CompanyCode
                            select  b.ThCode;
-            var StatCodesors = from a in DbHelper.GetAccess.C_StatInfos
-                               where (a.StatCode.Contains(kw) || a.StatName.Contains(kw)) && ThCodesors.Contains(a.ThCode)
+            var C_StatInfos = from a in DbHelper.GetAccess.C_StatInfos
+                               where (a.StatCode.Contains(kw) || a.StatName.Contains(kw)) && ThCodes.Contains(a.ThCode)
                                orderby a.ThCode, a.StatCode descending //倒序排列
                                select a;
             if (pages == 0)
             {
-                int Count = StatCodesors.Count();
+                int Count = C_StatInfos.Count();
                 int leave = 0;
                 pages = Math.DivRem(Count, len, out leave);
                 if (leave != 0) pages++;
             }
-            return StatCodesors.Skip(page * len).Take(len).ToList();
+            return C_StatInfos.Skip(page * len).Take(len).ToList();
         }
         #endregion  成员方法
     }
